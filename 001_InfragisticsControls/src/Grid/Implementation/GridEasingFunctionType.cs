@@ -1,0 +1,28 @@
+using System.Linq;
+using System.Runtime.CompilerServices;
+namespace Infragistics.Controls.Grid.Implementation
+{
+    /// <summary>
+    /// Specifies the currently supported easing functions.
+    /// </summary>
+    [DontHide]
+    internal enum GridEasingFunctionType
+    {
+        /// <summary>
+        /// Specifies that the easing function should interpolate linearly by using the formula: current = from + (to - from) * progress.
+        /// </summary>
+        Linear,
+        /// <summary>
+        /// Specifies that the easing function should interpolate in a cubic back and forth function.
+        /// </summary>
+        CubicInOut,
+        /// <summary>
+        /// Specifies that the easing function should interpolate in an exponential back and forth function.
+        /// </summary>
+        ExponentialInOut,
+        /// <summary>
+        /// Specifies that the easing function should interpolate in a circular back and forth function.
+        /// </summary>
+        CircleInOut,
+    }
+}

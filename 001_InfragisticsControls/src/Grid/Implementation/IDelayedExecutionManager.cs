@@ -1,0 +1,14 @@
+using System;
+
+#if WINDOWS_PHONE
+using System.Windows;
+#endif
+
+namespace Infragistics.Controls.Grid.Implementation
+{
+    internal interface IDelayedExecutionManager
+    {
+        int ExecuteIn( Action action, int delayInMS );
+        void CancelPending( int id );
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.ObjectModel;
+
+namespace Infragistics.Controls.Grid.Implementation
+{
+	internal class ResponsivePhasesCollection : ObservableCollection<ResponsivePhase>
+	{
+
+	}
+}

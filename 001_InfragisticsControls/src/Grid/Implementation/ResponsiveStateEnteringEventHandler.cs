@@ -1,0 +1,9 @@
+namespace Infragistics.Controls.Grid.Implementation
+{
+    /// <summary>
+    /// Represents the method that will handle the <see cref="ResponsiveState.StateEntering"/> event.
+    /// </summary>
+    /// <param name="sender">The object that raised the event.</param>
+    /// <param name="eventArgs">Information about the event.</param>
+    internal delegate void ResponsiveStateEnteringEventHandler(object sender, ResponsiveStateEnteringEventArgs eventArgs);
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Linq;
+
+using Windows.UI.Xaml;
+
+
+using Windows.Foundation;
+using Windows.UI.Xaml.Controls;
+using Windows.UI.Xaml.Media;
+
+
+namespace Infragistics.Controls.Grid.Implementation
+{
+    internal class TemplateHeaderCellPresenter : CellPresenterBase
+    {
+        private Grid _grid;
+        public TemplateHeaderCellPresenter(TemplateHeaderCell cell, Grid grid)
+            : base(cell)
+        {
+            this._grid = grid;
+        }
+
+        public TemplateHeaderCell TemplateCell
+        {
+            get
+            {
+                return (TemplateHeaderCell)this.Cell;
+            }
+        }
+
+        protected override FrameworkElement Content
+        {
+            get { return this.TemplateCell.Content; }
+        }
+
+        protected override void ModelUpdatedOverride(CellModel model)
+        {
+            base.ModelUpdatedOverride(model);
+
+
+            ((TemplateHeader)this._grid.ActualColumns[model.Path.Column].Header).PrepareCreateOrUpdateCall((TemplateHeaderCellModel)model, this.NativeCell);
+            if (model.IsContentDirty)
+            {
+                if (model.IsDirty("ContentOpacity") || model.IsDirty("VirtualizationPercentage"))
+                {
+                    double virtualizationPercentage = Math.Min(1, Math.Max(0, model.VirtualizationPercentage));
+                    this.TemplateCell.Content.Opacity = model.ContentOpacity * (1 - virtualizationPercentage);
+                    // the Animation should affect the placeholder not the actual Text
+                    if (model.IsPlaceholdContentNeeded)
+                    {
+                        this.TemplateCell.UpdatePlaceholderVisualOpacity(model.ContentOpacity * virtualizationPercentage);
+                    }
+                }
+            }
+        }
+    }
+}

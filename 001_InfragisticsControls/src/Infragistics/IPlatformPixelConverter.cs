@@ -1,0 +1,7 @@
+namespace Infragistics
+{
+    internal interface IPlatformPixelConverter
+    {
+        int DevicePixelsToPixel(int pixels);
+    }
+}
