@@ -1,4 +1,3 @@
-using Infragistics.Controls.Editors;
 
 using System;
 

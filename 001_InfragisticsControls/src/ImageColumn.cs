@@ -3,7 +3,6 @@ using Collections = System.Collections.Generic;
 using Infragistics.Collections;
 
 using Infragistics.Controls.Grid;
-using Infragistics.Controls.Charts.Util;
 using Infragistics.Controls.Charts;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Media.Animation;

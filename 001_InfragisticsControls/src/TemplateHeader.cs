@@ -1,7 +1,6 @@
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Controls;
 using Infragistics.Controls.Grid;
-using Infragistics.Controls.Grid.Primitives;
 using System.ComponentModel;
 
 

@@ -1,6 +1,4 @@
 using Windows.UI.Xaml.Controls;
-using Infragistics.Controls.Grid.Primitives;
-using Infragistics.Controls.Grid.Editors;
 using Windows.UI.Xaml;
 using Infragistics.Controls.Grid.Implementation;
 

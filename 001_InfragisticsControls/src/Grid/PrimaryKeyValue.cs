@@ -5,7 +5,6 @@ using Windows.UI.Xaml.Input;
 using Windows.UI.Xaml.Media;
 using Windows.System;
 using Windows.UI.Core;
-using System.Windows.Input;
 
 namespace Infragistics.Controls.Grid
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Infragistics.Controls.Grid.Models;
 
 namespace Infragistics.Controls.Grid.Implementation
 {

@@ -19,8 +19,6 @@ using Windows.UI.Text;
 using Windows.Foundation;
 using System.ComponentModel;
 using xgrid = Infragistics.Controls.Grids.Primitives;
-using Infragistics.Controls.Interactions;
-using Infragistics.Controls.Primitives;
 using Infragistics;
 using Infragistics.Controls.Grid.Implementation;
 namespace Infragistics.Controls.Grid.Implementation

@@ -22,7 +22,7 @@ namespace Infragistics.Controls.Grid.Implementation
         /// <summary>
         /// Gets/Sets the DateTimeFormat.
         /// </summary>
-        [Infragistics.Core.SuppressWidgetMember(@"")]
+        [System.Runtime.CompilerServices.SuppressWidgetMember(@"")]
         public DateTimeFormats DateTimeFormat
         {
 

@@ -13,7 +13,6 @@ namespace Infragistics.Controls.Grid.Implementation
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Linq;
-    using Infragistics.Controls.Grid.Primitives;
     using Windows.UI.Xaml;
     using Windows.UI.Xaml.Media;
 
@@ -26,7 +25,7 @@ namespace Infragistics.Controls.Grid.Implementation
     /// default getters, so a subclass override of those getters runs before the subclass
     /// constructor body.
     /// </summary>
-    [Infragistics.Core.Widget]
+    [System.Runtime.CompilerServices.Widget]
     internal abstract class DefinitionBase : INotifyPropertyChanged
     {
     #region ExternalObject
@@ -177,7 +176,7 @@ namespace Infragistics.Controls.Grid.Implementation
         /// <summary>
         /// Gets/Sets the HorizontalAlignment.
         /// </summary>
-        [Infragistics.Core.SuppressWidgetMember("")]
+        [System.Runtime.CompilerServices.SuppressWidgetMember("")]
         public CellContentHorizontalAlignment HorizontalAlignment
         {
 
@@ -211,7 +210,7 @@ namespace Infragistics.Controls.Grid.Implementation
         /// <summary>
         /// Gets/Sets the VerticalAlignment.
         /// </summary>
-        [Infragistics.Core.SuppressWidgetMember("")]
+        [System.Runtime.CompilerServices.SuppressWidgetMember("")]
         public CellContentVerticalAlignment VerticalAlignment
         {
 
@@ -249,7 +248,7 @@ namespace Infragistics.Controls.Grid.Implementation
         /// <summary>
         /// Gets/Sets the ActualHorizontalAlignment.
         /// </summary>
-        [Infragistics.Core.SuppressWidgetMember("")]
+        [System.Runtime.CompilerServices.SuppressWidgetMember("")]
         public CellContentHorizontalAlignment ActualHorizontalAlignment
         {
 
@@ -287,7 +286,7 @@ namespace Infragistics.Controls.Grid.Implementation
         /// <summary>
         /// Gets/Sets the ActualVerticalAlignment.
         /// </summary>
-        [Infragistics.Core.SuppressWidgetMember("")]
+        [System.Runtime.CompilerServices.SuppressWidgetMember("")]
         public CellContentVerticalAlignment ActualVerticalAlignment
         {
 
@@ -385,7 +384,7 @@ namespace Infragistics.Controls.Grid.Implementation
         /// <summary>
         /// Gets/Sets the FontInfo.
         /// </summary>
-        [Infragistics.Core.SuppressWidgetMember("")]
+        [System.Runtime.CompilerServices.SuppressWidgetMember("")]
         public FontInfo FontInfo
         {
 
@@ -414,7 +413,7 @@ namespace Infragistics.Controls.Grid.Implementation
         /// </summary>
         private FontInfo _actualActualFontInfo;
 
-        [Infragistics.Core.SuppressWidgetMember("")]
+        [System.Runtime.CompilerServices.SuppressWidgetMember("")]
         public FontInfo ActualFontInfo
         {
 

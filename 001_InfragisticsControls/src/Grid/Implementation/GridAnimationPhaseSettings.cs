@@ -7,7 +7,6 @@
 using Infragistics.Collections;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using System.Windows;
 
 namespace Infragistics.Controls.Grid.Implementation
 {

@@ -8,7 +8,6 @@ using Windows.UI.Xaml.Input;
 using Windows.UI.Xaml.Media;
 
 
-using Infragistics.Controls.Grid.Framework;
 using Infragistics;
 
 

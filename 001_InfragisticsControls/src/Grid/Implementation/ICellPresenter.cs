@@ -2,7 +2,6 @@ using Infragistics.Controls.DataSource;
 #if !WINDOWS_UWP
 #if NETFX_CORE
 #else
-using System.Windows;
 #endif
 #endif
 

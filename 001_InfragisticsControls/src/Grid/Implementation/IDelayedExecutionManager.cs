@@ -1,7 +1,6 @@
 using System;
 
 #if WINDOWS_PHONE
-using System.Windows;
 #endif
 
 namespace Infragistics.Controls.Grid.Implementation

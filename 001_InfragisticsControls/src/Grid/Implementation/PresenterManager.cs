@@ -1,4 +1,3 @@
-using Infragistics.Controls.Grid.Framework;
 
 
 namespace Infragistics.Controls.Grid.Implementation

@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using System;
 using Windows.Foundation;
 namespace Infragistics.Controls.Grid.Implementation
