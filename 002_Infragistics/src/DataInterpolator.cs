@@ -70,13 +70,15 @@ namespace Infragistics
 			else if (Interpolation == SurfaceGridDataInterpolation.InverseDistanceWeight)
 			{
 				double zWeightedSum = 0.0;
+				double weightSum = 0.0;
 				foreach (var p in closestPoints)
 				{
 					var w = Grid.GetWeight(point, p);
 					zWeightedSum += w.Value * p.Z;
+					weightSum += w.Value;
 				}
 
-				z = zWeightedSum / closestPoints.Count;
+				z = zWeightedSum / weightSum;
 			}
 			else if (Interpolation == SurfaceGridDataInterpolation.Average)
 			{
