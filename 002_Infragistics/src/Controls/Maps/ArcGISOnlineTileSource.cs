@@ -69,7 +69,7 @@ namespace Infragistics.Controls.Maps
 		/// Gets or sets the URI to request the tiles images from ArcGIS server.
 		/// </summary>
 		/// <p class="body">
-		/// This dependency Property can be set in XAML to the URl of the tiled services provided by ArcGIS. An example map service URI looks like http://server.arcgisonline.com/ArcGIS/rest/services/ESRI_StreetMap_World_2D/MapServer/tile/. If the user defines an invalid value, then the ItemsSource would be left blank and no map Image would be rendered.
+		/// This dependency Property can be set in XAML to the URl of the tiled services provided by ArcGIS. An example map service URI looks like http://server.arcgisonline.com/ArcGIS/rest/services/ESRI_StreetMap_World_2D/MapServer. If the user defines an invalid value, then the ItemsSource would be left blank and no map Image would be rendered.
 		/// </p>
 		/// This property can also be specified from code or XAML with binding expression.
 		public string MapServerUri
