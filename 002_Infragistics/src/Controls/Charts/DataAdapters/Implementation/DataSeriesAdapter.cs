@@ -548,7 +548,7 @@ namespace Infragistics.Controls.Charts.DataAdapters.Implementation
         }
     }
 
-    internal class DataSeriesAdapterRunEventArgs
+    public class DataSeriesAdapterRunEventArgs
     {
         /// <summary>
         /// Lets RemovingUnsupported handlers inspect the current run's series before filtering.
@@ -556,7 +556,7 @@ namespace Infragistics.Controls.Charts.DataAdapters.Implementation
         public DataSeriesAdapterRunContext RunContext { get; internal set; }
     }
 
-    internal class DataSeriesAdapterRemovingDuplicatesEventArgs
+    public class DataSeriesAdapterRemovingDuplicatesEventArgs
     {
         public DataSeriesAdapterRunContext RunContext { get; internal set; }
         public string DataSourcePath { get; internal set; }

@@ -58,7 +58,7 @@ namespace Infragistics.Controls.Charts.DataAdapters.Rules
         /// The main workload of the rule.
         /// </summary>
         /// <param name="context">the run context for the data series adapter</param>
-        public void Evaluate(Implementation.DataSeriesAdapterRunContext context)
+        public void Evaluate(DataSeriesAdapterRunContext context)
         {
             // A null result means no usable label path, and nothing is added.
             string labelPath = context.Analyzer.GetFirstStringPropertyPreferringDistinct(context.GetCurrentDataSource(), DistinctCheckThreshold);
