@@ -9,6 +9,7 @@
  */
 using Infragistics.Controls.Charts.DataAdapters.Implementation;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Infragistics.Controls.Charts.DataAdapters
 {
@@ -23,7 +24,7 @@ namespace Infragistics.Controls.Charts.DataAdapters
 		Stack<Infragistics.Controls.DataSource.IDataSourceLocalDataProvider> _dataSources;
 		Stack<string> _paths;
 
-		DataSeriesAdapter Owner { get; set; }
+		Implementation.DataSeriesAdapter Owner { get; set; }
 		public DataSeriesDataProviderAnalyzer Analyzer { get; set; }
 
 		internal DataSeriesAdapterRunContext(object owner)
@@ -31,7 +32,7 @@ namespace Infragistics.Controls.Charts.DataAdapters
 			this.Analyzer = new DataSeriesDataProviderAnalyzer();
 			// The owner arrives as object and is cast here, so anything that is not a
 			// DataSeriesAdapter throws InvalidCastException at construction.
-			this.Owner = (DataSeriesAdapter)owner;
+			this.Owner = (Implementation.DataSeriesAdapter)owner;
 			_dataSeries = new DataSeriesCollection();
 			_dataSources = new Stack<Infragistics.Controls.DataSource.IDataSourceLocalDataProvider>();
 			_paths = new Stack<string>();
@@ -88,12 +89,12 @@ namespace Infragistics.Controls.Charts.DataAdapters
 		/// </summary>
 		public string GetCurrentPath()
 		{
-			// Stack enumeration runs from the most recent push to the oldest, so segments are
-			// joined newest first. After pushing "Items" then "[2]" the result is "[2].Items", and
-			// with no segments it is an empty string.
+			// Stack enumeration runs from the most recent push to the oldest, so it is reversed to
+			// join the segments oldest first. After pushing "Items" then "[2]"
+			// the result is "Items.[2]", and with no segments it is an empty string.
 			string full = "";
 			bool first = true;
-			foreach (var segment in _paths)
+			foreach (var segment in _paths.Reverse())
 			{
 				if (!first)
 				{

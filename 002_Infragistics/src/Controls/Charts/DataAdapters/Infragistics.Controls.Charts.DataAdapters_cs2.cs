@@ -27,6 +27,8 @@ namespace Infragistics.Controls.Charts.DataAdapters
 			// Hints start as an empty list rather than null, so the hint methods never need a null
 			// check.
 			_memberPathHints = new List<DataSeriesMemberPathHint>();
+			// -1 marks the priority as unset, so the run context gives the series its rule's priority.
+			Priority = -1;
 		}
 		/// <summary>
 		/// Gets/sets the name of the series.

@@ -204,9 +204,8 @@ namespace Infragistics.Controls.Charts.DataAdapters.Implementation
 
             // The cache was just cleared, so this always asks ExternalObject for a new provider.
             var dataSource = GetProvider(this.ItemsSource);
-            // With no parent and no listening flag, the root provider gets no notifier here; it
-            // gets one only when a rule recurses and CacheProvider sets the parent's notifier.
-            CacheProvider(dataSource, null, false);
+            // The root provider listens, so a change to ItemsSource's items refreshes the series.
+            CacheProvider(dataSource, null, true);
 
             context.PushDataSource(dataSource);
 
@@ -329,8 +328,8 @@ namespace Infragistics.Controls.Charts.DataAdapters.Implementation
                     {
                         // The DataPath prefix keeps equal property names from different nested
                         // sources apart: DataPath "Orders" with path "Total" gives key
-                        // "Orders.Total", and a null DataPath gives just "Total".
-                        var fullPath = (series.DataPath != null ? series.DataPath + "." : "") + hints[j].Path;
+                        // "Orders.Total", and the root's empty DataPath gives just "Total".
+                        var fullPath = (!string.IsNullOrEmpty(series.DataPath) ? series.DataPath + "." : "") + hints[j].Path;
                         if (!dict.ContainsKey(fullPath))
                         {
                             dict[fullPath] = new List<DataSeries>();
@@ -452,9 +451,9 @@ namespace Infragistics.Controls.Charts.DataAdapters.Implementation
         {
             if (provider.ItemsSource != null)
             {
-                // Dictionary.Add throws if the same items source object is cached twice in one
-                // run.
-                _cachedProviders.Add(provider.ItemsSource, provider);
+                // A source reached twice in one run (the same sub-collection held twice) comes
+                // from the cache and is stored again.
+                _cachedProviders[provider.ItemsSource] = provider;
             }
 
             if (parentProvider != null)
