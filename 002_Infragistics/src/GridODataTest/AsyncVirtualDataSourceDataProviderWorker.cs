@@ -577,10 +577,10 @@ namespace GridODataTest
             if (_actualCount < 0)
                 return false;
 
-            // Example with 250 items and a page size of 100: page 2 leaves 50, fewer than a page,
-            // so it is the last; page 1 leaves 150 and is not. With 200 items, page 1 leaves
-            // exactly 100 and is not the last, while page 2 is.
-            if (_actualCount - pageIndex * _actualPageSize < _actualPageSize)
+            // Example with 250 items and a page size of 100: page 2 leaves 50, no more than a
+            // page, so it is the last; page 1 leaves 150 and is not. With 200 items, page 1 leaves
+            // exactly 100 and is the last.
+            if (_actualCount - pageIndex * _actualPageSize <= _actualPageSize)
                 return true;
 
             return false;

@@ -435,7 +435,7 @@ namespace Infragistics.Controls.DataSource
                 // to -1, so a left of int 0 against null is LessThan true and Equal false.
                 if ((right == null))
                 {
-                    compareRes = comparableLeft.CompareTo(0);
+                    compareRes = CompareValues(comparableLeft, 0);
                     if ((compareRes == 0))
                     {
                         compareRes = -1;
@@ -443,9 +443,7 @@ namespace Infragistics.Controls.DataSource
                 }
                 else
                 {
-                    // The right object is handed to the left value's CompareTo unchanged, so the
-                    // two boxed types must be ones that implementation accepts.
-                    compareRes = comparableLeft.CompareTo(right);
+                    compareRes = CompareValues(comparableLeft, right);
                 }
             }
             else if ((compareableRight != null))
@@ -454,7 +452,7 @@ namespace Infragistics.Controls.DataSource
                 // gives temp > 0 and compareRes -1. Right -5 or right 0 both give 1.
                 if ((left == null))
                 {
-                    int temp = compareableRight.CompareTo(0);
+                    int temp = CompareValues(compareableRight, 0);
                     if ((temp == 0))
                     {
                         compareRes = 1;
@@ -477,7 +475,7 @@ namespace Infragistics.Controls.DataSource
                     // Right compares itself with left, and the sign is then flipped to describe
                     // left's side. Right 7 against left 3 gives temp > 0, so compareRes is -1 and
                     // LessThan is true.
-                    int temp = compareableRight.CompareTo(left);
+                    int temp = CompareValues(compareableRight, left);
                     compareRes = 1;
                     if ((temp == 0))
                     {
@@ -565,6 +563,29 @@ namespace Infragistics.Controls.DataSource
             }
         }
         
+        /// <summary>
+        /// Values of one type compare themselves, numbers of different types compare as doubles,
+        /// and any other pair compares by its text, so that no pair throws.
+        /// </summary>
+        private static int CompareValues(System.IComparable value, object other)
+        {
+            if (value.GetType() == other.GetType())
+            {
+                return value.CompareTo(other);
+            }
+            if (IsNumber(value) && IsNumber(other))
+            {
+                return Convert.ToDouble(value).CompareTo(Convert.ToDouble(other));
+            }
+            return value.ToString().CompareTo(other.ToString());
+        }
+
+        private static bool IsNumber(object value)
+        {
+            var code = Convert.GetTypeCode(value);
+            return code >= TypeCode.SByte && code <= TypeCode.Decimal;
+        }
+
         /// <summary>
         /// Both children are evaluated first, so neither side is skipped the way &amp;&amp; would
         /// skip it. Each result must be a bool or null, because the casts below unbox to bool.
@@ -1071,14 +1092,14 @@ namespace Infragistics.Controls.DataSource
                         return true;
                     }
                     return false;
-                // The value must already be assignable to the target type. If it is not, the
-                // result is null. If it is, CoerceType converts the value.
+                // The value must already be assignable to the target type. If it is not, or it
+                // is null, the result is null. If it is, CoerceType converts the value.
                 case FilterExpressionFunctionType.Cast:
                     System.Type castTargetStruct = this.GetTargetType(a2, a3);
                     object castObj = a1;
                     if ((castObj == null))
                     {
-                        return true;
+                        return null;
                     }
                     if ((castTargetStruct == null))
                     {
@@ -1315,7 +1336,7 @@ namespace Infragistics.Controls.DataSource
             }
             else if (propertyType is string)
             {
-                return GetLiteralTargetType((string)literalValue);
+                return GetLiteralTargetType((string)propertyType);
             }
             return typeof(object);
         }

@@ -146,8 +146,8 @@ namespace Infragistics.Controls.DataSource
 				}
 				else
 				{
-					// Not writes "not " followed by a line break, then its operand.
-					_sb.AppendLine(op + " ");
+					// Not writes "not ", then its operand.
+					_sb.Append(op + " ");
 				}
 				// A unary node may carry its operand on either side; Left wins when both are set.
 				if (expression.Left != null)
@@ -271,6 +271,12 @@ namespace Infragistics.Controls.DataSource
 					func = "year";
 					break;
 				}
+			}
+
+			// Date, Time, Now, IsOf and Cast are written as their lower-case names.
+			if (func == "")
+			{
+				func = expression.FunctionType.ToString().ToLowerInvariant();
 			}
 
 			// Arguments are visited in order and separated by ", ", so Contains with arguments

@@ -357,8 +357,7 @@ namespace Infragistics.Controls.DataSource
 
 				if (check == null && oldItem == null)
 				{
-					_view.RemoveAt(removeIndex);
-					_updateNotifier.NotifyRemoveItem(removeIndex, oldItem);
+					OnRemoveItem(removeIndex, oldItem);
 				}
 				else if (check == null)
 				{
@@ -366,8 +365,7 @@ namespace Infragistics.Controls.DataSource
 				}
 				else if (check.Equals(oldItem))
 				{
-					_view.RemoveAt(removeIndex);
-					_updateNotifier.NotifyRemoveItem(removeIndex, oldItem);
+					OnRemoveItem(removeIndex, oldItem);
 				}
 			}
 			else
@@ -380,15 +378,9 @@ namespace Infragistics.Controls.DataSource
 					// first item equal to oldItem is removed, or the first null when oldItem is
 					// null.
 					object curr = _view[i];
-					if (curr == null && oldItem == null)
+					if (ItemsAreEqual(curr, oldItem))
 					{
-						_view.RemoveAt(i);
-						return;
-					}
-					if (curr != null && curr.Equals(oldItem))
-					{
-						_view.RemoveAt(i);
-						_updateNotifier.NotifyRemoveItem(i, oldItem);
+						OnRemoveItem(i, oldItem);
 						return;
 					}
 				}
@@ -407,6 +399,7 @@ namespace Infragistics.Controls.DataSource
 
 		public void NotifyClearItems()
 		{
+			OnClearItems();
 		}
 
 		// Summary:

@@ -1,0 +1,213 @@
+/*
+ * The data source the grid creates over a plain list. A LocalDataSourceDataProvider reads the
+ * items, and a RearrangedListView over it applies SortDescriptions and FilterExpressions. Changes
+ * of the items, reported by the provider or through the Notify methods with source indexes, pass
+ * through the view and reach UpdateNotifier with view indexes.
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+
+namespace Infragistics.Controls.DataSource
+{
+    [System.Runtime.CompilerServices.DontHideAttribute]
+    public class LocalDataSource : IDataSource, IDataSourceDataProviderUpdateNotifier
+    {
+        private readonly LocalDataSourceDataProvider _provider = new LocalDataSourceDataProvider();
+        private readonly RearrangedListView _view;
+        private readonly SortDescriptionCollection _sortDescriptions = new SortDescriptionCollection();
+        private readonly FilterExpressionCollection _filterExpressions = new FilterExpressionCollection();
+        private IEnumerable _itemsSource;
+        private IDataSourceUpdateNotifier _updateNotifier;
+
+        public LocalDataSource()
+        {
+            _view = new RearrangedListView(_provider);
+            _view.Refresh();
+            _provider.UpdateNotifier = this;
+            _provider.SchemaChanged += Provider_SchemaChanged;
+            _sortDescriptions.CollectionChanged += Rearrangement_CollectionChanged;
+            _filterExpressions.CollectionChanged += Rearrangement_CollectionChanged;
+        }
+
+        public event EventHandler<DataSourceSchemaChangedEventArgs> SchemaChanged;
+
+        public IEnumerable ItemsSource
+        {
+            get { return _itemsSource; }
+            set
+            {
+                _itemsSource = value;
+                _provider.ItemsSource = value;
+                _view.Refresh();
+            }
+        }
+
+        public int ActualCount { get { return _view.View.Count; } }
+        public IDataSourceSchema ActualSchema { get { return _provider.ActualSchema; } }
+        public string[] PrimaryKey { get; set; }
+
+        /// <summary>
+        /// PrimaryKey when set, else the schema's key.
+        /// </summary>
+        public string[] ActualPrimaryKey
+        {
+            get
+            {
+                if (PrimaryKey != null || ActualSchema == null)
+                {
+                    return PrimaryKey;
+                }
+                return ActualSchema.PrimaryKey;
+            }
+        }
+
+        public string[] PropertiesRequested { get; set; }
+        public bool IsVirtual { get { return false; } }
+        public bool IsItemIndexLookupSupported { get { return true; } }
+        public bool IsKeyIndexLookupSupported { get { return true; } }
+        public int FirstVisibleIndexRequested { get; set; }
+        public int LastVisibleIndexRequested { get; set; }
+        public SortDescriptionCollection SortDescriptions { get { return _sortDescriptions; } }
+        public FilterExpressionCollection FilterExpressions { get { return _filterExpressions; } }
+
+        public IDataSourceUpdateNotifier UpdateNotifier
+        {
+            get { return _updateNotifier; }
+            set
+            {
+                _updateNotifier = value;
+                _view.UpdateNotifier = value;
+            }
+        }
+
+        public object GetItemAtIndex(int index)
+        {
+            return _view.View[index];
+        }
+
+        public object GetItemProperty(object item, string propertyName)
+        {
+            return _provider.GetItemValue(item, propertyName);
+        }
+
+        public object GetItemPropertyAtIndex(int index, string propertyName)
+        {
+            return GetItemProperty(GetItemAtIndex(index), propertyName);
+        }
+
+        /// <summary>
+        /// Every item is loaded, so none is a placeholder.
+        /// </summary>
+        public bool IsPlaceholderItem(int index)
+        {
+            return false;
+        }
+
+        public int IndexOfItem(object item)
+        {
+            return _view.View.IndexOf(item);
+        }
+
+        /// <summary>
+        /// The view index of the first item whose ActualPrimaryKey values equal the key's, or -1.
+        /// </summary>
+        public int IndexOfKey(object[] key)
+        {
+            var primaryKey = ActualPrimaryKey;
+            if (primaryKey == null || key == null || key.Length != primaryKey.Length)
+            {
+                return -1;
+            }
+            for (int i = 0; i < _view.View.Count; i++)
+            {
+                int matched = 0;
+                while (matched < key.Length && Equals(GetItemPropertyAtIndex(i, primaryKey[matched]), key[matched]))
+                {
+                    matched++;
+                }
+                if (matched == key.Length)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Sorts and filters the items again, for values that changed without a notification.
+        /// </summary>
+        public void FlushAutoRefresh()
+        {
+            _view.Refresh();
+        }
+
+        public void NotifySetItem(int index, object oldItem, object newItem)
+        {
+            _view.NotifySetItem(index, oldItem, newItem);
+        }
+
+        /// <summary>
+        /// The source was cleared or changed as a whole: the view is built again from it.
+        /// </summary>
+        public void NotifyClearItems()
+        {
+            _view.Refresh();
+        }
+
+        public void NotifyInsertItem(int index, object newItem)
+        {
+            _view.NotifyInsertItem(index, newItem);
+        }
+
+        public void NotifyRemoveItem(int index, object oldItem)
+        {
+            _view.NotifyRemoveItem(index, oldItem);
+        }
+
+        private void Provider_SchemaChanged(object sender, DataSourceDataProviderSchemaChangedEventArgs e)
+        {
+            if (SchemaChanged != null)
+            {
+                SchemaChanged(this, new DataSourceSchemaChangedEventArgs(e.Schema, ActualCount));
+            }
+        }
+
+        /// <summary>
+        /// Items are compared by each sort description in turn; an item shows when every filter
+        /// expression evaluates to true for it.
+        /// </summary>
+        private void Rearrangement_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            _view.SortComparer = _sortDescriptions.Count == 0 ? null : Comparer<object>.Create(CompareItems);
+            _view.Filter = _filterExpressions.Count == 0 ? null : new RearrangedListViewFilter(IsItemShown);
+            _view.Refresh();
+        }
+
+        private int CompareItems(object x, object y)
+        {
+            foreach (var sort in _sortDescriptions)
+            {
+                int result = Comparer.Default.Compare(GetItemProperty(x, sort.PropertyName), GetItemProperty(y, sort.PropertyName));
+                if (result != 0)
+                {
+                    return sort.Direction == ListSortDirection.Descending ? -result : result;
+                }
+            }
+            return 0;
+        }
+
+        private bool IsItemShown(object item)
+        {
+            foreach (var filter in _filterExpressions)
+            {
+                if (!true.Equals(filter.Evaluate(item, _provider, ActualSchema)))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+    }
+}
