@@ -24,7 +24,7 @@ namespace Infragistics.Controls.DataSource
         /// <summary>
         /// Whether the node yields a bool, as last worked out by UpdateBooleanReturn.
         /// </summary>
-        public bool HasBooleanReturn { get { return _hasBooleanReturn; } }
+        internal bool HasBooleanReturn { get { return _hasBooleanReturn; } }
 
         protected abstract bool ResolveHasBooleanReturn();
 

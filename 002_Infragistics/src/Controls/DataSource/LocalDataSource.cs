@@ -136,11 +136,10 @@ namespace Infragistics.Controls.DataSource
         }
 
         /// <summary>
-        /// Sorts and filters the items again, for values that changed without a notification.
+        /// Sorting, filtering and item changes are applied as they come, so nothing is pending.
         /// </summary>
         public void FlushAutoRefresh()
         {
-            _view.Refresh();
         }
 
         public void NotifySetItem(int index, object oldItem, object newItem)
