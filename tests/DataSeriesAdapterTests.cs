@@ -70,14 +70,26 @@ public class DataSeriesAdapterTests
         Assert.Equal(new[] { "Revenue", "Units" }, Names(a));
     }
 
+    class CountedCollection<T> : ObservableCollection<T>
+    {
+        public int Listeners;
+        public override event System.Collections.Specialized.NotifyCollectionChangedEventHandler CollectionChanged
+        {
+            add { Listeners++; base.CollectionChanged += value; }
+            remove { Listeners--; base.CollectionChanged -= value; }
+        }
+    }
+
     [Fact]
     public void AnInsertIntoTheSourceUpdatesTheSeries()
     {
-        var items = new ObservableCollection<Point2>();
+        var items = new CountedCollection<Point2>();
         var a = new DataSeriesAdapter { ItemsSource = items };
         Assert.Empty(a.DataSeries);
         items.Add(new Point2 { X = 1, Y = 2 });
         Assert.Equal("X_Y", Assert.Single(a.DataSeries).Name);
+        a.Refresh();
+        Assert.Equal(1, items.Listeners); // providers of earlier runs no longer listen
     }
 
     [Fact]
