@@ -52,7 +52,12 @@ namespace Infragistics
 				{
 					data = new BezierSegmentData((BezierSegment)segment);
 				}
-				this.Segments.Add(data);
+				// A segment kind without a data class (the quadratic Beziers) is left out, so
+				// the list holds no null.
+				if (data != null)
+				{
+					this.Segments.Add(data);
+				}
 			}
 		}
 		
