@@ -44,12 +44,15 @@ namespace Infragistics
         /// <returns>Result.</returns>
         public static Rect Transform(this Matrix matrix, Rect rc)
         {
-            // The result is the box spanned by the two mapped corners, top-left and bottom-right;
-            // under rotation or skew, the other two corners are not taken into account.
-            Point min = matrix.Transform(new Point(rc.Left, rc.Top));
-            Point max = matrix.Transform(new Point(rc.Right, rc.Bottom));
+            // The result is the box around all four mapped corners, so under rotation or skew it
+            // holds the whole transformed rectangle.
+            Rect result = Rect.Empty;
+            foreach (Point corner in rc.GetCorners())
+            {
+                result.Union(matrix.Transform(corner));
+            }
 
-            return new Rect(min, max);
+            return result;
         }
 
         /// <summary>

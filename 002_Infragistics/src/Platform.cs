@@ -36,11 +36,13 @@ namespace Infragistics
                 fontWeight);
 
             double angleRadians = MathUtil.Radians(angle);
-            // This projects the rotated box onto the axes: a 100 by 20 box with a converted angle
-            // of sine 1 and cosine 0 gives width 20 and height 100, and the absolute value keeps
-            // both results non-negative.
-            double realWidth = Math.Abs(size.Width * Math.Cos(angleRadians) + size.Height * Math.Sin(angleRadians));
-            double realHeight = Math.Abs(size.Width * Math.Sin(angleRadians) + size.Height * Math.Cos(angleRadians));
+            // This projects the rotated box onto the axes: a 100 by 20 box turned 90 degrees gives
+            // width 20 and height 100. Each side's projection counts whole, whatever its sign, so
+            // a turn of 135 degrees gives the same bounds as one of 45.
+            double cos = Math.Abs(Math.Cos(angleRadians));
+            double sin = Math.Abs(Math.Sin(angleRadians));
+            double realWidth = size.Width * cos + size.Height * sin;
+            double realHeight = size.Width * sin + size.Height * cos;
 
             return new Size((double)realWidth, (double)realHeight);
         }

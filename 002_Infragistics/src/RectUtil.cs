@@ -138,9 +138,14 @@ namespace Infragistics
 			if (rect.IsEmpty)
 				return Double.PositiveInfinity;
 
-			// Takes the smallest squared distance from each corner of rc to rect and from each
-			// corner of rect to rc. The dist > 0 checks stop the search once some corner lies
-			// inside the other rect, because nothing can go below zero.
+			// Rects that overlap or touch are 0 apart, also when they cross without either
+			// holding a corner of the other, like the two bars of a plus sign.
+			if (rect.IntersectsWith(rc))
+				return 0;
+
+			// Otherwise the nearest points include a corner of one of them, so this takes the
+			// smallest squared distance from each corner of rc to rect and from each corner of
+			// rect to rc.
 			double dist = rect.GetDistanceSquared(rc.Left, rc.Top);
 			if (dist > 0)
 				dist = Math.Min(dist, rect.GetDistanceSquared(rc.Left, rc.Bottom));
