@@ -170,7 +170,9 @@ namespace Infragistics
                     // Lets the callback see that this is its final frame.
                     state.IsCompleting = complete;
 
-                    double ratio = (double)msDone / (double)state.Duration;
+                    // The last frame is the full ratio, also for a duration of 0, where the
+                    // division would give NaN.
+                    double ratio = complete ? 1.0 : (double)msDone / (double)state.Duration;
                     ratio = state.Easing(ratio);
 
                     state.Tick(ratio, state);
