@@ -62,6 +62,11 @@ namespace Infragistics.Collections
 					// on to the next source when that column is empty.
 					return MoveNext();
 				}
+
+				// A source without a column has no values: the next source is tried.
+				this.CurrentValueSourceEnumerator = null;
+				this.CurrentValueSourceIndex++;
+				return MoveNext();
 			}
 
 			return false;

@@ -1,0 +1,9 @@
+/*
+ * An items source that FastItemsSourceReference counts references to.
+ */
+namespace Infragistics
+{
+	public interface IFastItemsSource
+	{
+	}
+}
