@@ -21,7 +21,8 @@ namespace Infragistics
             if (!DispatcherUtil.QueuedActions.Contains(action))
             {
                 DispatcherUtil.QueuedActions.Add(action);
-                Windows.ApplicationModel.Core.CoreApplication.MainView.CoreWindow.Dispatcher.BeginInvoke(
+                Windows.ApplicationModel.Core.CoreApplication.MainView.CoreWindow.Dispatcher.RunAsync(
+                    Windows.UI.Core.CoreDispatcherPriority.Normal,
                     () =>
                     {
                         action();

@@ -106,6 +106,9 @@ namespace Infragistics
             }
             set
             {
+                // The collection being replaced no longer reports its changes.
+                if (_encodings != null)
+                    _encodings.CollectionChanged -= _encodings_CollectionChanged;
                 _encodings = value;
                 // Subscribes to each non-null collection that is assigned; assigning null makes
                 // the lookups return null.
