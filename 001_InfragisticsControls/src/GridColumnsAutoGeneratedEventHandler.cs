@@ -1,3 +1,5 @@
+using Infragistics.Controls.Grid;
+
 namespace Infragistics.Controls
 {
     /// <summary>

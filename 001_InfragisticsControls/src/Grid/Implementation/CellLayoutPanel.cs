@@ -36,6 +36,12 @@ namespace Infragistics.Controls.Grid.Implementation
         /// </summary>
         Action _validateVisibility;
 
+        public CellLayoutPanel(PresenterManager presenterManager)
+        {
+            this.PresenterManager = presenterManager;
+            this.SizeChanged += CellLayoutPanel_SizeChanged;
+        }
+
         // PRIVATE METHODS ############################################################################
 
         /// <summary>

@@ -18,7 +18,6 @@ using Windows.UI.Xaml.Media;
 using Windows.UI.Text;
 using Windows.Foundation;
 using System.ComponentModel;
-using xgrid = Infragistics.Controls.Grids.Primitives;
 using Infragistics;
 using Infragistics.Controls.Grid.Implementation;
 namespace Infragistics.Controls.Grid.Implementation

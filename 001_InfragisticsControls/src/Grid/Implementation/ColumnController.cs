@@ -169,24 +169,24 @@ namespace Infragistics.Controls.Grid.Implementation
             Column column = null;
             switch (dataSourceSchemaValueType)
             {
-                case DataSourceSchemaPropertyType.DateTime:
-                case DataSourceSchemaPropertyType.DateTimeOffset:
+                case DataSourceSchemaPropertyType.DateTimeValue:
+                case DataSourceSchemaPropertyType.DateTimeOffsetValue:
                     column = this.ColumnFactory.CreateDateTimeColumn(name);
                     break;
-                case DataSourceSchemaPropertyType.Numeric:
-                case DataSourceSchemaPropertyType.Decimal:
-                case DataSourceSchemaPropertyType.Double:
-                case DataSourceSchemaPropertyType.Float:
-                case DataSourceSchemaPropertyType.Integer:
-                case DataSourceSchemaPropertyType.Long:
-                case DataSourceSchemaPropertyType.Boolean:
+                case DataSourceSchemaPropertyType.DecimalValue:
+                case DataSourceSchemaPropertyType.DoubleValue:
+                case DataSourceSchemaPropertyType.SingleValue:
+                case DataSourceSchemaPropertyType.IntValue:
+                case DataSourceSchemaPropertyType.LongValue:
+                case DataSourceSchemaPropertyType.ShortValue:
+                case DataSourceSchemaPropertyType.ByteValue:
+                case DataSourceSchemaPropertyType.BooleanValue:
                     column = this.ColumnFactory.CreateNumericColumn(name);
                     break;
-                case DataSourceSchemaPropertyType.Text:
+                case DataSourceSchemaPropertyType.StringValue:
                     column = ColumnFactory.CreateTextColumn(name);
                     break;
-                case DataSourceSchemaPropertyType.Other:
-                case DataSourceSchemaPropertyType.Object:
+                case DataSourceSchemaPropertyType.ObjectValue:
                     column = ColumnFactory.CreateTextColumn(name);
                     break;
             }

@@ -980,6 +980,18 @@ namespace Infragistics.Controls.Grid.Implementation
             this.EasingFunction = this.GetEasingFunction(settings.EasingFunctionType);
         }
 
+        // Linear needs no easing; the others ease in and out through the eases built above.
+        private GridEffectEasingFunction GetEasingFunction(GridEasingFunctionType type)
+        {
+            switch (type)
+            {
+                case GridEasingFunctionType.CubicInOut: return this._cubic.Ease;
+                case GridEasingFunctionType.ExponentialInOut: return this._exponential.Ease;
+                case GridEasingFunctionType.CircleInOut: return this._circle.Ease;
+                default: return null;
+            }
+        }
+
         /// <summary>
         /// Invokes the effect on a column.
         /// </summary>

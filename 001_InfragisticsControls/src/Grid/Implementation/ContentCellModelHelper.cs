@@ -36,7 +36,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
                 if (model.IsDirty("HorizontalAlignment"))
                 {
-                    textBlock.HorizontalAlignment = model.HorizontalAlignment;
+                    textBlock.HorizontalAlignment = (Windows.UI.Xaml.HorizontalAlignment)model.HorizontalAlignment;
 
                     if (model.IsPlaceholdContentNeeded)
                     {
@@ -46,7 +46,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
                 if (model.IsDirty("VerticalAlignment"))
                 {
-                    textBlock.VerticalAlignment = model.VerticalAlignment;
+                    textBlock.VerticalAlignment = (Windows.UI.Xaml.VerticalAlignment)model.VerticalAlignment;
                     if (model.IsPlaceholdContentNeeded)
                     {
                         cell.UpdatePlaceholderAlignment(model.HorizontalAlignment, model.VerticalAlignment);

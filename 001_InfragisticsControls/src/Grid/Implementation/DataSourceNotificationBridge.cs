@@ -4,8 +4,8 @@ namespace Infragistics.Controls.Grid.Implementation
 {
     internal class DataSourceNotificationBridge : IDataSourceUpdateNotifier
     {
-        private Infragistics.Controls.Grid.Grid _owner;
-        public DataSourceNotificationBridge(Infragistics.Controls.Grid.Grid grid)
+        private Infragistics.Controls.Grid.Implementation.Grid _owner;
+        public DataSourceNotificationBridge(Infragistics.Controls.Grid.Implementation.Grid grid)
         {
             _owner = grid;
         }

@@ -412,9 +412,7 @@ namespace Infragistics.Controls.Grid.Implementation
         #region Modules
         /// <summary>
         /// The column controller has to exist before the DataAdapter, which takes it as an
-        /// argument. IsClickActionDesired is worked out once here and later only when SelectionMode
-        /// changes, so at construction it is false unless a mode other than None was already set.
-        /// The selection listeners are attached last, so nothing above triggers them.
+        /// argument. The selection listeners are attached last, so nothing above triggers them.
         /// </summary>
         public Grid()
         {
@@ -424,7 +422,6 @@ namespace Infragistics.Controls.Grid.Implementation
             _adapter = new DataAdapter(_columnController);
 
             _responsiveEngine = new ResponsiveEngine(this);
-            IsClickActionDesired = ResolveIsClickActionDesired();
 
             SelectionManager = new SelectionManager(this, AnimationManager);
 
@@ -1218,8 +1215,8 @@ namespace Infragistics.Controls.Grid.Implementation
         }
 
         /// <summary>
-        /// A change recomputes IsClickActionDesired, so selection modes other than None turn click
-        /// handling on even without a CellClicked handler.
+        /// Selection modes other than None turn click handling on even without a CellClicked
+        /// handler (see IsClickActionDesired).
         /// </summary>
         [WidgetDefaultString("None")]
         public GridSelectionMode SelectionMode
@@ -1561,13 +1558,6 @@ namespace Infragistics.Controls.Grid.Implementation
                 }
             }
 
-            // Keeps click handling in step with the selection mode; see
-            // ResolveIsClickActionDesired.
-            if (propertyName == SelectionModePropertyName)
-            {
-                IsClickActionDesired = ResolveIsClickActionDesired();
-            }
-
             // The old and new separators come from the change arguments, so the handler moves to
             // the new instance even when the old one is null.
             if (propertyName == RowSeparatorPropertyName)
@@ -1731,13 +1721,15 @@ namespace Infragistics.Controls.Grid.Implementation
 
         /// <summary>
         /// Takes edges, not a size: left 10, top 20, right 110, bottom 220 gives a 100 by 200
-        /// region at (10, 20). Only positions are refreshed.
+        /// region at (10, 20). Only positions are refreshed, and the rendering engine is told of
+        /// the move.
         /// </summary>
         [SuppressWidgetMemberAttribute]
         public void SetViewport(double left, double top, double right, double bottom)
         {
             Model.ActualVisibleRegion = new Rect(left, top, right - left, bottom - top);
-            RefreshPosition();
+            this.RenderingEngine.InvalidateVisibility(() => { this.VisibilityEngine.Calculate(this); });
+            this.RenderingEngine.ViewportChanged();
         }
 
         /// <summary>
@@ -2497,10 +2489,10 @@ namespace Infragistics.Controls.Grid.Implementation
         }
 
         /// <summary>
-        /// Tells the rendering side whether clicks need handling. It is set at construction and
-        /// again when SelectionMode changes.
+        /// Tells the rendering side whether clicks need handling: worked out on each read, so a
+        /// CellClicked handler added with SelectionMode None still gets its clicks.
         /// </summary>
-        internal bool IsClickActionDesired { get; set; }
+        internal bool IsClickActionDesired { get { return ResolveIsClickActionDesired(); } }
 
         /// <summary>
         /// These four report whether a handler is attached to the matching event, so pointer work

@@ -153,7 +153,7 @@ namespace Infragistics.Controls.Grid.Implementation
                 showingStyle = actualColumn.GetPreferredShowingAnimationMode();
             }
 
-            if (previousState == ColumnStates.Hidden || previousState == ColumnStates.None)
+            if (previousState == ColumnStates.Hidden || previousState == ColumnStates.Detached)
             {
                 switch (showingStyle)
                 {
@@ -237,7 +237,7 @@ namespace Infragistics.Controls.Grid.Implementation
                 {
                     offset = cell.TopOffset;
                 }
-                if (previousState == ColumnStates.None || previousState == ColumnStates.Hidden)
+                if (previousState == ColumnStates.Detached || previousState == ColumnStates.Hidden)
                 {
                     switch (showingStyle)
                     {
@@ -318,7 +318,7 @@ namespace Infragistics.Controls.Grid.Implementation
             cellsEffect2.GetInitialValue = (target, model) =>
             {
                 CellModel cell = (CellModel)target;
-                if (previousState == ColumnStates.None || previousState == ColumnStates.Hidden)
+                if (previousState == ColumnStates.Detached || previousState == ColumnStates.Hidden)
                 {
                     switch (showingStyle)
                     {
@@ -1432,7 +1432,7 @@ namespace Infragistics.Controls.Grid.Implementation
             {
                 CellModel cell = (CellModel)target;
                 double offset = cell.ContentOpacity;
-                if (previousState == ColumnStates.None || previousState == ColumnStates.Hidden)
+                if (previousState == ColumnStates.Detached || previousState == ColumnStates.Hidden)
                 {
                     switch (hidingStyle)
                     {

@@ -17,6 +17,13 @@ namespace Infragistics.Controls.Grid.Implementation
     {
         private bool _canRenderPlaceholderContent = false;
 
+        public GridCellBase()
+        {
+            this.PointerPressed += GridCellBase_PointerPressed;
+            this.PointerReleased += GridCellBase_PointerReleased;
+            this.PointerMoved += GridCellBase_PointerMoved;
+        }
+
         protected override Windows.Foundation.Size MeasureOverride(Windows.Foundation.Size availableSize)
         {
             foreach (UIElement child in this.Children)
@@ -89,9 +96,14 @@ namespace Infragistics.Controls.Grid.Implementation
                 this.ActionManager.PreviewPointerDownCell();
             }
 
+            if (this.ActionManager != null && this.ActionManager.IsPointerDownActionDesired)
+            {
+                this.ActionManager.PointerDownCell();
+            }
+
             if (this.ActionManager != null && this.ActionManager.IsClickActionDesired)
             {
-                Point origin = this.PointToScreen(e.GetPosition(this));
+                Point origin = this.PointToScreen(e.GetCurrentPoint(this).Position);
                 _downX = origin.X;
                 _downY = origin.Y;
                 _isClick = true;
@@ -105,9 +117,14 @@ namespace Infragistics.Controls.Grid.Implementation
                 this.ActionManager.PreviewPointerUpCell();
             }
 
+            if (this.ActionManager != null && this.ActionManager.IsPointerUpActionDesired)
+            {
+                this.ActionManager.PointerUpCell();
+            }
+
             if (this.ActionManager != null && this.ActionManager.IsClickActionDesired)
             {
-                Point pt = this.PointToScreen(e.GetPosition(this));
+                Point pt = this.PointToScreen(e.GetCurrentPoint(this).Position);
                 double x = pt.X;
                 double y = pt.Y;
 
@@ -127,7 +144,7 @@ namespace Infragistics.Controls.Grid.Implementation
         {
             if (this.ActionManager != null && this.ActionManager.IsClickActionDesired)
             {
-                Point pt = this.PointToScreen(e.GetPosition(this));
+                Point pt = this.PointToScreen(e.GetCurrentPoint(this).Position);
                 double x = pt.X;
                 double y = pt.Y;
 
@@ -140,7 +157,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
         private Point PointToScreen(Point p)
         {
-            return this.TransformToVisual(Windows.UI.Xaml.Window.Current.Content).Transform(p);
+            return this.TransformToVisual(Windows.UI.Xaml.Window.Current.Content).TransformPoint(p);
         }
     }
 }

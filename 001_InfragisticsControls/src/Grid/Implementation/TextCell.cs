@@ -69,8 +69,9 @@ namespace Infragistics.Controls.Grid.Implementation
         public override void UpdatePlaceholderAlignment(CellContentHorizontalAlignment horizontal, CellContentVerticalAlignment vertical)
         {
             base.UpdatePlaceholderAlignment(horizontal, vertical);
-            this.Placeholder.HorizontalAlignment = horizontal;
-            this.Placeholder.VerticalAlignment = vertical;
+            // The resolved alignments (never Auto) match XAML's members in order.
+            this.Placeholder.HorizontalAlignment = (Windows.UI.Xaml.HorizontalAlignment)horizontal;
+            this.Placeholder.VerticalAlignment = (Windows.UI.Xaml.VerticalAlignment)vertical;
         }
 
         public override void UpdatePlaceholderColor(Brush foreground)
