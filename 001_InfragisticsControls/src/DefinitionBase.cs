@@ -205,7 +205,7 @@ namespace Infragistics.Controls
         public static readonly DependencyProperty ContentOpacityProperty =
             DependencyProperty.Register("ContentOpacity",
             typeof(double),
-            typeof(DefinitionBase), new PropertyMetadata(0d,
+            typeof(DefinitionBase), new PropertyMetadata(1d,
             (sender, e) => { var newVal = (double)e.NewValue;((DefinitionBase)sender).DefinitionBaseCurrentlyWritingPropertyName = "ContentOpacity";((DefinitionBase)sender)._DefinitionBaseImplementation.ContentOpacity = newVal; ((DefinitionBase)sender).DefinitionBaseCurrentlyWritingPropertyName = null; }));
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace Infragistics.Controls
         public static readonly DependencyProperty HorizontalAlignmentProperty =
             DependencyProperty.Register("HorizontalAlignment",
             typeof(CellContentHorizontalAlignment),
-            typeof(DefinitionBase), new PropertyMetadata(CellContentHorizontalAlignment.Left,
+            typeof(DefinitionBase), new PropertyMetadata(CellContentHorizontalAlignment.Auto,
             (sender, e) => { var newVal = (CellContentHorizontalAlignment)e.NewValue; ((DefinitionBase)sender).DefinitionBaseCurrentlyWritingPropertyName = "HorizontalAlignment"; ((DefinitionBase)sender)._DefinitionBaseImplementation.HorizontalAlignment = newVal; ((DefinitionBase)sender).DefinitionBaseCurrentlyWritingPropertyName = null; }));
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace Infragistics.Controls
         public static readonly DependencyProperty VerticalAlignmentProperty =
             DependencyProperty.Register("VerticalAlignment",
             typeof(CellContentVerticalAlignment),
-            typeof(DefinitionBase), new PropertyMetadata(CellContentVerticalAlignment.Center,
+            typeof(DefinitionBase), new PropertyMetadata(CellContentVerticalAlignment.Auto,
             (sender, e) => { var newVal = (CellContentVerticalAlignment)e.NewValue; ((DefinitionBase)sender).DefinitionBaseCurrentlyWritingPropertyName = "VerticalAlignment"; ((DefinitionBase)sender)._DefinitionBaseImplementation.VerticalAlignment = newVal; ((DefinitionBase)sender).DefinitionBaseCurrentlyWritingPropertyName = null; }));
 
         /// <summary>

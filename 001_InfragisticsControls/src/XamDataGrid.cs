@@ -768,7 +768,7 @@ namespace Infragistics.Controls
             grid.XGridCurrentlyWritingPropertyName = null;
         }));
 
-        public static readonly DependencyProperty RowHeightProperty = DependencyProperty.Register("RowHeight", typeof(int), typeof(XamDataGrid), new PropertyMetadata(0, (sender, e) =>
+        public static readonly DependencyProperty RowHeightProperty = DependencyProperty.Register("RowHeight", typeof(int), typeof(XamDataGrid), new PropertyMetadata(48, (sender, e) =>
         {
             XamDataGrid grid = (XamDataGrid)sender;
             grid.XGridCurrentlyWritingPropertyName = "RowHeight";
@@ -776,7 +776,7 @@ namespace Infragistics.Controls
             grid.XGridCurrentlyWritingPropertyName = null;
         }));
 
-        public static readonly DependencyProperty HeaderHeightProperty = DependencyProperty.Register("HeaderHeight", typeof(int), typeof(XamDataGrid), new PropertyMetadata(0, (sender, e) =>
+        public static readonly DependencyProperty HeaderHeightProperty = DependencyProperty.Register("HeaderHeight", typeof(int), typeof(XamDataGrid), new PropertyMetadata(64, (sender, e) =>
         {
             XamDataGrid grid = (XamDataGrid)sender;
             grid.XGridCurrentlyWritingPropertyName = "HeaderHeight";
@@ -800,7 +800,7 @@ namespace Infragistics.Controls
             grid.XGridCurrentlyWritingPropertyName = null;
         }));
 
-        public static readonly DependencyProperty RowSeparatorHeightProperty = DependencyProperty.Register("RowSeparatorHeight", typeof(int), typeof(XamDataGrid), new PropertyMetadata(0, (sender, e) =>
+        public static readonly DependencyProperty RowSeparatorHeightProperty = DependencyProperty.Register("RowSeparatorHeight", typeof(int), typeof(XamDataGrid), new PropertyMetadata(1, (sender, e) =>
         {
             XamDataGrid grid = (XamDataGrid)sender;
             grid.XGridCurrentlyWritingPropertyName = "RowSeparatorHeight";

@@ -469,7 +469,10 @@ namespace Infragistics.Controls.Grid.Implementation
                         this._header);
                 }
 
-                _header.Grid = this.Grid;
+                if (_header != null)
+                {
+                    _header.Grid = this.Grid;
+                }
             }
         }
 
@@ -644,7 +647,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
                     break;
 
-                case "VerticalAlignment":
+                case ActualVerticalAlignmentPropertyName:
                     if (this.Header != null &&
                         this.Header.VerticalAlignment == CellContentVerticalAlignment.Auto)
                     {

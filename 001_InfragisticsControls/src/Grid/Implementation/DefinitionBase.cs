@@ -275,7 +275,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
     #region ActualVerticalAlignment
 
-        public const string ActualVerticalAlignmentPropertyName = "VerticalAlignment";
+        public const string ActualVerticalAlignmentPropertyName = "ActualVerticalAlignment";
 
         /// <summary>
         /// Starts at Center, which matches what DetermineVerticalAlignment returns for the default

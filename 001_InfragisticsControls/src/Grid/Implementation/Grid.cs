@@ -288,7 +288,7 @@ namespace Infragistics.Controls.Grid.Implementation
         SpatialEngine _spatialEngine = new SpatialEngine();
 
         SectionHeader _sectionHeader = new SectionHeader();
-        SectionHeader _sectionFooter = new SectionHeader();
+        SectionFooter _sectionFooter = new SectionFooter();
         RowSeparator _rowSeparator = new RowSeparator();
 
         VisibilityEngine _visibilityEngine = new VisibilityEngine();
@@ -335,13 +335,13 @@ namespace Infragistics.Controls.Grid.Implementation
 
         internal const string ColumnAddingAnimationModePropertyName = "ColumnAddingAnimationMode";
         internal const string ColumnPropertyUpdatingAnimationModePropertyName = "ColumnPropertyUpdatingAnimationMode";
-        ColumnPropertyUpdatingAnimationMode _columnPropertyUpdatingAnimationMode = ColumnPropertyUpdatingAnimationMode.None;
+        ColumnPropertyUpdatingAnimationMode _columnPropertyUpdatingAnimationMode = ColumnPropertyUpdatingAnimationMode.Auto;
 
         internal const string CellDataLoadedAnimationModePropertyName = "CellDataLoadedAnimationMode";
-        CellDataLoadedAnimationMode _cellDataLoadedAnimationMode = CellDataLoadedAnimationMode.None;
+        CellDataLoadedAnimationMode _cellDataLoadedAnimationMode = CellDataLoadedAnimationMode.Auto;
 
         internal const string RowSelectionAnimationModePropertyName = "RowSelectionAnimationMode";
-        RowSelectionAnimationMode _rowSelectionAnimationMode = RowSelectionAnimationMode.None;
+        RowSelectionAnimationMode _rowSelectionAnimationMode = RowSelectionAnimationMode.Auto;
 
         public const string ColumnAnimationSettingsPropertyName = "ColumnAnimationSettings";
         public const string AnimationSettingsPropertyName = "AnimationSettings";
@@ -356,14 +356,14 @@ namespace Infragistics.Controls.Grid.Implementation
         /// Adding a column reuses the showing animation modes, so the same Auto resolution through
         /// the column's preferred showing mode applies to both.
         /// </summary>
-        ColumnShowingAnimationMode _columnAddingAnimationMode = ColumnShowingAnimationMode.None;
+        ColumnShowingAnimationMode _columnAddingAnimationMode = ColumnShowingAnimationMode.Auto;
         GridColumnAnimationSettings _columnAnimationSettings = new GridColumnAnimationSettings();
         GridAnimationSettings _animationSettings = new GridAnimationSettings();
 
-        ColumnShowingAnimationMode _columnShowingAnimationMode = ColumnShowingAnimationMode.None;
-        ColumnMovingAnimationMode _columnMovingAnimationMode = ColumnMovingAnimationMode.None;
-        ColumnHidingAnimationMode _columnHidingAnimationMode = ColumnHidingAnimationMode.None;
-        ColumnExchangingAnimationMode _columnExchangingAnimationMode = ColumnExchangingAnimationMode.None;
+        ColumnShowingAnimationMode _columnShowingAnimationMode = ColumnShowingAnimationMode.Auto;
+        ColumnMovingAnimationMode _columnMovingAnimationMode = ColumnMovingAnimationMode.Auto;
+        ColumnHidingAnimationMode _columnHidingAnimationMode = ColumnHidingAnimationMode.Auto;
+        ColumnExchangingAnimationMode _columnExchangingAnimationMode = ColumnExchangingAnimationMode.Auto;
 
         public const string InsetPropertyName = "Inset";
         Thickness _inset = new Thickness(0, 0, 0, 0);
@@ -422,6 +422,7 @@ namespace Infragistics.Controls.Grid.Implementation
             _adapter = new DataAdapter(_columnController);
 
             _responsiveEngine = new ResponsiveEngine(this);
+            _rowSeparator.DefinitionPropertyUpdated += RowSeparator_DefinitionPropertyUpdated;
 
             SelectionManager = new SelectionManager(this, AnimationManager);
 
@@ -642,7 +643,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
         internal SectionHeader SectionHeader { get { return _sectionHeader; } set { _sectionHeader = value; } }
 
-        internal SectionHeader SectionFooter { get { return _sectionFooter; } set { _sectionFooter = value; } }
+        internal SectionFooter SectionFooter { get { return _sectionFooter; } set { _sectionFooter = value; } }
 
         /// <summary>
         /// Swapping the separator makes PropertyUpdatedOverride move the DefinitionPropertyUpdated

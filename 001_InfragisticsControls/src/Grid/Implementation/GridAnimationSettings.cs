@@ -27,7 +27,7 @@ namespace Infragistics.Controls.Grid.Implementation
         public GridAnimationSettings()
         {
             // The fields are written directly rather than through the setters, so construction
-            // raises no events and runs no subscription step.
+            // raises no events; the subscription step runs at the end.
             _cellDataLoadedMainPhase = new GridAnimationPhaseSettings();
             // Cell loading uses 500 ms, longer than the 300 ms phase default, and its items finish
             // independently.
@@ -42,6 +42,9 @@ namespace Infragistics.Controls.Grid.Implementation
             // items finish together.
             _rowSelectionMainPhase.PerItemDelayMilliseconds = 0;
             _rowSelectionMainPhase.ShouldItemsFinishSimultaneously = true;
+
+            PropertyUpdatedOverride(CellDataLoadedMainPhasePropertyName, null, _cellDataLoadedMainPhase);
+            PropertyUpdatedOverride(RowSelectionMainPhasePropertyName, null, _rowSelectionMainPhase);
         }
 
         /// <summary>

@@ -90,6 +90,18 @@ namespace Infragistics.Controls.Grid.Implementation
             this._columnExchangingCleanupPhase.HoldInitialMilliseconds = 0;
             this._columnExchangingCleanupPhase.DurationMilliseconds = 300;
             this._columnExchangingCleanupPhase.EasingFunctionType = GridEasingFunctionType.Linear;
+
+            // The default phases get their forwarding handlers as assigned phases do.
+            this.PropertyUpdatedOverride(ColumnAddingMainPhasePropertyName, null, this._columnAddingMainPhase);
+            this.PropertyUpdatedOverride(ColumnAddingPrePhasePropertyName, null, this._columnAddingPrePhase);
+            this.PropertyUpdatedOverride(ColumnShowingMainPhasePropertyName, null, this._columnShowingMainPhase);
+            this.PropertyUpdatedOverride(ColumnShowingPrePhasePropertyName, null, this._columnShowingPrePhase);
+            this.PropertyUpdatedOverride(ColumnMovingMainPhasePropertyName, null, this._columnMovingMainPhase);
+            this.PropertyUpdatedOverride(ColumnMovingPrePhasePropertyName, null, this._columnMovingPrePhase);
+            this.PropertyUpdatedOverride(ColumnHidingMainPhasePropertyName, null, this._columnHidingMainPhase);
+            this.PropertyUpdatedOverride(ColumnHidingPostPhasePropertyName, null, this._columnHidingPostPhase);
+            this.PropertyUpdatedOverride(ColumnExchangingMainPhasePropertyName, null, this._columnExchangingMainPhase);
+            this.PropertyUpdatedOverride(ColumnExchangingCleanupPhasePropertyName, null, this._columnExchangingCleanupPhase);
         }
 
         #endregion

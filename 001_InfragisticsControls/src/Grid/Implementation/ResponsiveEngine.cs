@@ -169,7 +169,7 @@ namespace Infragistics.Controls.Grid.Implementation
 				{
 					HandleAnimationCompleted(-1);
 				}
-			}, state.ResponsivePhases[0].DelayMilliseconds);
+			}, state.ResponsivePhases[state.ActivePhase].DelayMilliseconds);
 		}
 
 		private void ProcessPhasesCore(ResponsiveState state)

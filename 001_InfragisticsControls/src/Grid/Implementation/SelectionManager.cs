@@ -76,7 +76,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
 				if (curRow == -1)
 				{
-					_selectedRows[key] = curRow;
+					_selectedRows[key] = row;
 				}
 
 				object dataItem = _grid.Adapter.ResolveValueForRow(model.Path);

@@ -148,17 +148,17 @@ namespace Infragistics.Controls.Grid.Implementation
 
                             absoluteWidth += controller.Model.ColumnSpacing - (int)Math.Round(columnInfo.GetShiftAmount(model));
                         }
+                    }
 
-                        if (columnInfo.State == ColumnStates.Moving)
-                        {
-                            totalWidth += columnInfo.ActualWidth;
-                            totalWidth += controller.Model.ColumnSpacing;
-                        }
-                        else
-                        {
-                            totalWidth += columnInfo.ActualWidth;
-                            totalWidth += controller.Model.ColumnSpacing - (int)Math.Round(columnInfo.GetShiftAmount(model));
-                        }
+                    if (columnInfo.State == ColumnStates.Moving)
+                    {
+                        totalWidth += columnInfo.ActualWidth;
+                        totalWidth += controller.Model.ColumnSpacing;
+                    }
+                    else
+                    {
+                        totalWidth += columnInfo.ActualWidth;
+                        totalWidth += controller.Model.ColumnSpacing - (int)Math.Round(columnInfo.GetShiftAmount(model));
                     }
                 }
             }
@@ -231,21 +231,21 @@ namespace Infragistics.Controls.Grid.Implementation
 
                             absoluteWidth += controller.Model.ColumnSpacing - (int)Math.Round(column.GetShiftAmount(model));
                         }
+                    }
 
-                        if (column.State == ColumnStates.Moving)
-                        {
-                            int combinedWidth = column.ActualWidth;
-                            combinedWidth += controller.Model.ColumnSpacing;
-                            totalWidth += combinedWidth;
-                            availableWidth -= combinedWidth;
-                        }
-                        else
-                        {
-                            int combinedWidth = column.ActualWidth;
-                            combinedWidth += controller.Model.ColumnSpacing - (int)Math.Round(column.GetShiftAmount(model));
-                            totalWidth += combinedWidth;
-                            availableWidth -= combinedWidth;
-                        }
+                    if (column.State == ColumnStates.Moving)
+                    {
+                        int combinedWidth = column.ActualWidth;
+                        combinedWidth += controller.Model.ColumnSpacing;
+                        totalWidth += combinedWidth;
+                        availableWidth -= combinedWidth;
+                    }
+                    else
+                    {
+                        int combinedWidth = column.ActualWidth;
+                        combinedWidth += controller.Model.ColumnSpacing - (int)Math.Round(column.GetShiftAmount(model));
+                        totalWidth += combinedWidth;
+                        availableWidth -= combinedWidth;
                     }
                 }
             }
