@@ -173,13 +173,13 @@ namespace Infragistics.Controls.Grid.Implementation
                 case DataSourceSchemaPropertyType.DateTimeOffsetValue:
                     column = this.ColumnFactory.CreateDateTimeColumn(name);
                     break;
+                case DataSourceSchemaPropertyType.ByteValue:
+                case DataSourceSchemaPropertyType.ShortValue:
                 case DataSourceSchemaPropertyType.DecimalValue:
                 case DataSourceSchemaPropertyType.DoubleValue:
                 case DataSourceSchemaPropertyType.SingleValue:
                 case DataSourceSchemaPropertyType.IntValue:
                 case DataSourceSchemaPropertyType.LongValue:
-                case DataSourceSchemaPropertyType.ShortValue:
-                case DataSourceSchemaPropertyType.ByteValue:
                 case DataSourceSchemaPropertyType.BooleanValue:
                     column = this.ColumnFactory.CreateNumericColumn(name);
                     break;
