@@ -1,5 +1,4 @@
 using System;
-using Infragistics.Controls.Charts;
 using Infragistics;
 using Infragistics.Controls;
 using Windows.UI;

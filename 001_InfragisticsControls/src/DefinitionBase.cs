@@ -5,7 +5,6 @@ using Windows.UI.Xaml.Controls;
 using Windows.UI.Xaml.Shapes;
 using Windows.UI.Xaml.Media;
 using Infragistics.Controls.Grid;
-using Infragistics.Collections;
 using System.ComponentModel;
 using Windows.UI.Core;
 using Windows.UI.Text;

@@ -1,9 +1,7 @@
 using System.ComponentModel;
 using Collections = System.Collections.Generic;
-using Infragistics.Collections;
 
 using Infragistics.Controls.Grid;
-using Infragistics.Controls.Charts;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Media.Animation;
 using Windows.UI.Input;

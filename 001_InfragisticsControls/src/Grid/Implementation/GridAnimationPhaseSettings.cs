@@ -4,7 +4,6 @@
  * name constant, and its setter passes that constant so listeners can tell which setting changed.
  * Clone copies the seven settings into a new instance that has no listeners.
  */
-using Infragistics.Collections;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 

@@ -5,7 +5,6 @@
  * object to the new one. A forwarded change passes the same phase as both the old and the new
  * value, so listeners learn only that something in that phase changed.
  */
-using Infragistics.Collections;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 

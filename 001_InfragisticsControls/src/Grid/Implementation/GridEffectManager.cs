@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Infragistics.Controls;
-using Infragistics.Collections;
 
 namespace Infragistics.Controls.Grid.Implementation
 { 

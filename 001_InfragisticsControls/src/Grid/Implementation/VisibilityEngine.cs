@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Infragistics.Controls.Grid;
 using Windows.Foundation;
-using Infragistics.Collections;
 using Windows.UI.Xaml;
 using Windows.UI.Xaml.Media;
 #if !SLTEMP
