@@ -273,8 +273,8 @@ namespace Infragistics.Controls.Grid.Implementation
         #region Members
 
         /// <summary>
-        /// The row height starts as 48 device-independent units converted to pixels. The cast drops
-        /// any fraction, so on a scale of 1.5 the result is 72.
+        /// The row height starts as 48 device-independent units converted to pixels. UWP lays out
+        /// in view pixels, so the conversion only rounds and the result is 48.
         /// </summary>
         int _rowHeight = (int) DeviceUtils.ToPixelUnits(48);
 
