@@ -47,7 +47,11 @@ namespace Infragistics.Controls
 
                 double weight;
                 var nos = System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands | System.Globalization.NumberStyles.Currency;
-                if (!double.TryParse(str, nos, System.Globalization.CultureInfo.InvariantCulture, out weight))
+                if (str.Length == 0) // a lone "*" has a weight of 1
+                {
+                    weight = 1;
+                }
+                else if (!double.TryParse(str, nos, System.Globalization.CultureInfo.InvariantCulture, out weight))
                 {
                     return null;
                 }
