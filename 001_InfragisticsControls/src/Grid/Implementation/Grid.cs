@@ -288,7 +288,7 @@ namespace Infragistics.Controls.Grid.Implementation
         SpatialEngine _spatialEngine = new SpatialEngine();
 
         SectionHeader _sectionHeader = new SectionHeader();
-        SectionHeader _sectionFooter = new SectionHeader();
+        SectionFooter _sectionFooter = new SectionFooter();
         RowSeparator _rowSeparator = new RowSeparator();
 
         VisibilityEngine _visibilityEngine = new VisibilityEngine();
@@ -335,13 +335,13 @@ namespace Infragistics.Controls.Grid.Implementation
 
         internal const string ColumnAddingAnimationModePropertyName = "ColumnAddingAnimationMode";
         internal const string ColumnPropertyUpdatingAnimationModePropertyName = "ColumnPropertyUpdatingAnimationMode";
-        ColumnPropertyUpdatingAnimationMode _columnPropertyUpdatingAnimationMode = ColumnPropertyUpdatingAnimationMode.None;
+        ColumnPropertyUpdatingAnimationMode _columnPropertyUpdatingAnimationMode = ColumnPropertyUpdatingAnimationMode.Auto;
 
         internal const string CellDataLoadedAnimationModePropertyName = "CellDataLoadedAnimationMode";
-        CellDataLoadedAnimationMode _cellDataLoadedAnimationMode = CellDataLoadedAnimationMode.None;
+        CellDataLoadedAnimationMode _cellDataLoadedAnimationMode = CellDataLoadedAnimationMode.Auto;
 
         internal const string RowSelectionAnimationModePropertyName = "RowSelectionAnimationMode";
-        RowSelectionAnimationMode _rowSelectionAnimationMode = RowSelectionAnimationMode.None;
+        RowSelectionAnimationMode _rowSelectionAnimationMode = RowSelectionAnimationMode.Auto;
 
         public const string ColumnAnimationSettingsPropertyName = "ColumnAnimationSettings";
         public const string AnimationSettingsPropertyName = "AnimationSettings";
@@ -356,14 +356,14 @@ namespace Infragistics.Controls.Grid.Implementation
         /// Adding a column reuses the showing animation modes, so the same Auto resolution through
         /// the column's preferred showing mode applies to both.
         /// </summary>
-        ColumnShowingAnimationMode _columnAddingAnimationMode = ColumnShowingAnimationMode.None;
+        ColumnShowingAnimationMode _columnAddingAnimationMode = ColumnShowingAnimationMode.Auto;
         GridColumnAnimationSettings _columnAnimationSettings = new GridColumnAnimationSettings();
         GridAnimationSettings _animationSettings = new GridAnimationSettings();
 
-        ColumnShowingAnimationMode _columnShowingAnimationMode = ColumnShowingAnimationMode.None;
-        ColumnMovingAnimationMode _columnMovingAnimationMode = ColumnMovingAnimationMode.None;
-        ColumnHidingAnimationMode _columnHidingAnimationMode = ColumnHidingAnimationMode.None;
-        ColumnExchangingAnimationMode _columnExchangingAnimationMode = ColumnExchangingAnimationMode.None;
+        ColumnShowingAnimationMode _columnShowingAnimationMode = ColumnShowingAnimationMode.Auto;
+        ColumnMovingAnimationMode _columnMovingAnimationMode = ColumnMovingAnimationMode.Auto;
+        ColumnHidingAnimationMode _columnHidingAnimationMode = ColumnHidingAnimationMode.Auto;
+        ColumnExchangingAnimationMode _columnExchangingAnimationMode = ColumnExchangingAnimationMode.Auto;
 
         public const string InsetPropertyName = "Inset";
         Thickness _inset = new Thickness(0, 0, 0, 0);
@@ -412,9 +412,7 @@ namespace Infragistics.Controls.Grid.Implementation
         #region Modules
         /// <summary>
         /// The column controller has to exist before the DataAdapter, which takes it as an
-        /// argument. IsClickActionDesired is worked out once here and later only when SelectionMode
-        /// changes, so at construction it is false unless a mode other than None was already set.
-        /// The selection listeners are attached last, so nothing above triggers them.
+        /// argument. The selection listeners are attached last, so nothing above triggers them.
         /// </summary>
         public Grid()
         {
@@ -424,7 +422,7 @@ namespace Infragistics.Controls.Grid.Implementation
             _adapter = new DataAdapter(_columnController);
 
             _responsiveEngine = new ResponsiveEngine(this);
-            IsClickActionDesired = ResolveIsClickActionDesired();
+            _rowSeparator.DefinitionPropertyUpdated += RowSeparator_DefinitionPropertyUpdated;
 
             SelectionManager = new SelectionManager(this, AnimationManager);
 
@@ -645,7 +643,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
         internal SectionHeader SectionHeader { get { return _sectionHeader; } set { _sectionHeader = value; } }
 
-        internal SectionHeader SectionFooter { get { return _sectionFooter; } set { _sectionFooter = value; } }
+        internal SectionFooter SectionFooter { get { return _sectionFooter; } set { _sectionFooter = value; } }
 
         /// <summary>
         /// Swapping the separator makes PropertyUpdatedOverride move the DefinitionPropertyUpdated
@@ -1218,8 +1216,8 @@ namespace Infragistics.Controls.Grid.Implementation
         }
 
         /// <summary>
-        /// A change recomputes IsClickActionDesired, so selection modes other than None turn click
-        /// handling on even without a CellClicked handler.
+        /// Selection modes other than None turn click handling on even without a CellClicked
+        /// handler (see IsClickActionDesired).
         /// </summary>
         [WidgetDefaultString("None")]
         public GridSelectionMode SelectionMode
@@ -1561,13 +1559,6 @@ namespace Infragistics.Controls.Grid.Implementation
                 }
             }
 
-            // Keeps click handling in step with the selection mode; see
-            // ResolveIsClickActionDesired.
-            if (propertyName == SelectionModePropertyName)
-            {
-                IsClickActionDesired = ResolveIsClickActionDesired();
-            }
-
             // The old and new separators come from the change arguments, so the handler moves to
             // the new instance even when the old one is null.
             if (propertyName == RowSeparatorPropertyName)
@@ -1731,13 +1722,15 @@ namespace Infragistics.Controls.Grid.Implementation
 
         /// <summary>
         /// Takes edges, not a size: left 10, top 20, right 110, bottom 220 gives a 100 by 200
-        /// region at (10, 20). Only positions are refreshed.
+        /// region at (10, 20). Only positions are refreshed, and the rendering engine is told of
+        /// the move.
         /// </summary>
         [SuppressWidgetMemberAttribute]
         public void SetViewport(double left, double top, double right, double bottom)
         {
             Model.ActualVisibleRegion = new Rect(left, top, right - left, bottom - top);
-            RefreshPosition();
+            this.RenderingEngine.InvalidateVisibility(() => { this.VisibilityEngine.Calculate(this); });
+            this.RenderingEngine.ViewportChanged();
         }
 
         /// <summary>
@@ -2497,10 +2490,10 @@ namespace Infragistics.Controls.Grid.Implementation
         }
 
         /// <summary>
-        /// Tells the rendering side whether clicks need handling. It is set at construction and
-        /// again when SelectionMode changes.
+        /// Tells the rendering side whether clicks need handling: worked out on each read, so a
+        /// CellClicked handler added with SelectionMode None still gets its clicks.
         /// </summary>
-        internal bool IsClickActionDesired { get; set; }
+        internal bool IsClickActionDesired { get { return ResolveIsClickActionDesired(); } }
 
         /// <summary>
         /// These four report whether a handler is attached to the matching event, so pointer work
