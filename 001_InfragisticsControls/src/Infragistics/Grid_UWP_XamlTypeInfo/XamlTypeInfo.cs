@@ -42,7 +42,6 @@ namespace Infragistics.Grid_UWP_XamlTypeInfo
 
     internal delegate object Activator();
     internal delegate void AddToCollection(object instance, object item);
-    internal delegate void AddToDictionary(object instance, object key, object item);
 
     /// <summary>
     /// A type the XAML host knows itself (primitives, Windows.UI.Xaml types): only its name and type.
@@ -117,8 +116,6 @@ namespace Infragistics.Grid_UWP_XamlTypeInfo
 
         public AddToCollection CollectionAdd { get; set; }
 
-        public AddToDictionary DictionaryAdd { get; set; }
-
         public bool IsReturnTypeStub { get; private set; }
 
         public bool IsLocalType { get; private set; }
@@ -128,8 +125,6 @@ namespace Infragistics.Grid_UWP_XamlTypeInfo
         public override bool IsCollection { get { return CollectionAdd != null; } }
 
         public override bool IsConstructible { get { return Activator != null; } }
-
-        public override bool IsDictionary { get { return DictionaryAdd != null; } }
 
         public void SetIsReturnTypeStub() { IsReturnTypeStub = true; }
 
@@ -166,8 +161,6 @@ namespace Infragistics.Grid_UWP_XamlTypeInfo
         public override object ActivateInstance() { return Activator(); }
 
         public override void AddToVector(object instance, object item) { CollectionAdd(instance, item); }
-
-        public override void AddToMap(object instance, object key, object item) { DictionaryAdd(instance, key, item); }
 
         public override void RunInitializer()
         {
