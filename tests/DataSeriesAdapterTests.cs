@@ -2,6 +2,17 @@ using System.Collections.ObjectModel;
 using Infragistics.Controls.Charts.DataAdapters;
 using Xunit;
 
+// An observable collection that counts who listens to it.
+class CountedCollection<T> : ObservableCollection<T>
+{
+    public int Listeners;
+    public override event System.Collections.Specialized.NotifyCollectionChangedEventHandler CollectionChanged
+    {
+        add { Listeners++; base.CollectionChanged += value; }
+        remove { Listeners--; base.CollectionChanged -= value; }
+    }
+}
+
 public class DataSeriesAdapterTests
 {
     public class Sale { public string Month { get; set; } public double Revenue { get; set; } public int Units { get; set; } }
@@ -68,16 +79,6 @@ public class DataSeriesAdapterTests
         a.ItemsSource = Sales();
         Assert.Equal(new[] { "Revenue", "Units" }, paths);
         Assert.Equal(new[] { "Revenue", "Units" }, Names(a));
-    }
-
-    class CountedCollection<T> : ObservableCollection<T>
-    {
-        public int Listeners;
-        public override event System.Collections.Specialized.NotifyCollectionChangedEventHandler CollectionChanged
-        {
-            add { Listeners++; base.CollectionChanged += value; }
-            remove { Listeners--; base.CollectionChanged -= value; }
-        }
     }
 
     [Fact]

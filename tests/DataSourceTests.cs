@@ -89,6 +89,13 @@ public class DataSourceTests
         filters.Clear();
         sorts.Clear();
         Assert.Equal("Cy,Al,-,Bo", Names(ds));
+
+        // Mixed and non-comparable values sort without throwing: nulls first, numbers as numbers.
+        var mixed = People();
+        mixed[0].Tag = 2.5; mixed[1].Tag = 2; mixed[3].Tag = new Uri("http://b/");
+        ds.ItemsSource = mixed;
+        sorts.Add(new SortDescription("Tag"));
+        Assert.Equal("-,Al,Cy,Bo", Names(ds));
     }
 
     [Fact]
@@ -123,6 +130,22 @@ public class DataSourceTests
         ds.NotifyRemoveItem(1, old);
         Assert.Equal(new[] { "insert 0 Bo", "remove 2 Al" }, recorder.Log);
         Assert.Equal("Bo,Cy", Names(ds));
+    }
+
+    [Fact]
+    public void ASourceLetGoOfStopsListeningAndSchemaListenersSeeNewItems()
+    {
+        var items = new CountedCollection<Person> { P("Al", 1) };
+        var ds = new LocalDataSource { ItemsSource = items };
+        ds.UpdateNotifier = new Recorder();
+        Assert.Equal(1, items.Listeners);
+        ds.UpdateNotifier = null; // how the grid lets go of a source
+        Assert.Equal(0, items.Listeners);
+
+        int count = -1;
+        ds.SchemaChanged += (s, e) => count = e.Count;
+        ds.ItemsSource = People();
+        Assert.Equal(4, count);
     }
 
     [Fact]

@@ -567,7 +567,7 @@ namespace Infragistics.Controls.DataSource
         /// Values of one type compare themselves, numbers of different types compare as doubles,
         /// and any other pair compares by its text, so that no pair throws.
         /// </summary>
-        private static int CompareValues(System.IComparable value, object other)
+        internal static int CompareValues(System.IComparable value, object other)
         {
             if (value.GetType() == other.GetType())
             {

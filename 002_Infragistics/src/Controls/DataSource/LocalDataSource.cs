@@ -25,7 +25,6 @@ namespace Infragistics.Controls.DataSource
         {
             _view = new RearrangedListView(_provider);
             _view.Refresh();
-            _provider.UpdateNotifier = this;
             _provider.SchemaChanged += Provider_SchemaChanged;
             _sortDescriptions.CollectionChanged += Rearrangement_CollectionChanged;
             _filterExpressions.CollectionChanged += Rearrangement_CollectionChanged;
@@ -39,8 +38,16 @@ namespace Infragistics.Controls.DataSource
             set
             {
                 _itemsSource = value;
+                // The provider announces the new items' schema as it reads them; the event is
+                // raised here after the view is rebuilt, so its listeners see the new items.
+                _provider.SchemaChanged -= Provider_SchemaChanged;
                 _provider.ItemsSource = value;
+                _provider.SchemaChanged += Provider_SchemaChanged;
                 _view.Refresh();
+                if (ActualSchema != null)
+                {
+                    Provider_SchemaChanged(_provider, null);
+                }
             }
         }
 
@@ -78,6 +85,14 @@ namespace Infragistics.Controls.DataSource
             set
             {
                 _updateNotifier = value;
+                // The grid lets go of a source by clearing its notifier; the provider then stops
+                // listening to the items, and catches up when a notifier comes again.
+                _view.UpdateNotifier = null;
+                _provider.UpdateNotifier = value == null ? null : this;
+                if (value != null)
+                {
+                    _view.Refresh();
+                }
                 _view.UpdateNotifier = value;
             }
         }
@@ -169,7 +184,7 @@ namespace Infragistics.Controls.DataSource
         {
             if (SchemaChanged != null)
             {
-                SchemaChanged(this, new DataSourceSchemaChangedEventArgs(e.Schema, ActualCount));
+                SchemaChanged(this, new DataSourceSchemaChangedEventArgs(ActualSchema, ActualCount));
             }
         }
 
@@ -188,13 +203,26 @@ namespace Infragistics.Controls.DataSource
         {
             foreach (var sort in _sortDescriptions)
             {
-                int result = Comparer.Default.Compare(GetItemProperty(x, sort.PropertyName), GetItemProperty(y, sort.PropertyName));
+                int result = CompareValues(GetItemProperty(x, sort.PropertyName), GetItemProperty(y, sort.PropertyName));
                 if (result != 0)
                 {
                     return sort.Direction == ListSortDirection.Descending ? -result : result;
                 }
             }
             return 0;
+        }
+
+        /// <summary>
+        /// Nulls sort first; other values compare as the filter expressions compare them (a value
+        /// that can't compare itself by its text), so no pair throws.
+        /// </summary>
+        private static int CompareValues(object x, object y)
+        {
+            if (x == null || y == null)
+            {
+                return (x == null ? 0 : 1) - (y == null ? 0 : 1);
+            }
+            return OperationFilterExpression.CompareValues(x as IComparable ?? x.ToString(), y);
         }
 
         private bool IsItemShown(object item)

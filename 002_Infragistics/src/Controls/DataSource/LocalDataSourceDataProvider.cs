@@ -17,6 +17,7 @@ namespace Infragistics.Controls.DataSource
     public class LocalDataSourceDataProvider : IDataSourceLocalDataProvider
     {
         private object _itemsSource;
+        private IDataSourceDataProviderUpdateNotifier _updateNotifier;
         private IList _items;
         private Type _schemaType;
         private IDataSourceSchema _actualSchema;
@@ -31,24 +32,34 @@ namespace Infragistics.Controls.DataSource
         /// </summary>
         public event EventHandler<DataSourceDataProviderSchemaChangedEventArgs> SchemaChanged;
 
-        public IDataSourceDataProviderUpdateNotifier UpdateNotifier { get; set; }
+        /// <summary>
+        /// The provider listens to its items' changes only while it has a notifier to pass them to,
+        /// so one that is let go of (its notifier cleared) no longer hangs on the items source.
+        /// </summary>
+        public IDataSourceDataProviderUpdateNotifier UpdateNotifier
+        {
+            get { return _updateNotifier; }
+            set
+            {
+                Listen(false);
+                _updateNotifier = value;
+                Listen(true);
+                if (value != null)
+                {
+                    ReadItems();
+                    UpdateSchema();
+                }
+            }
+        }
 
         public object ItemsSource
         {
             get { return _itemsSource; }
             set
             {
-                var oldNotifier = _itemsSource as INotifyCollectionChanged;
-                if (oldNotifier != null)
-                {
-                    oldNotifier.CollectionChanged -= ItemsSource_CollectionChanged;
-                }
+                Listen(false);
                 _itemsSource = value;
-                var newNotifier = _itemsSource as INotifyCollectionChanged;
-                if (newNotifier != null)
-                {
-                    newNotifier.CollectionChanged += ItemsSource_CollectionChanged;
-                }
+                Listen(true);
                 ReadItems();
                 _schemaType = null;
                 _actualSchema = null;
@@ -98,6 +109,23 @@ namespace Infragistics.Controls.DataSource
                 _properties[key] = property;
             }
             return property;
+        }
+
+        private void Listen(bool listen)
+        {
+            var notifier = _itemsSource as INotifyCollectionChanged;
+            if (notifier == null || _updateNotifier == null)
+            {
+                return;
+            }
+            if (listen)
+            {
+                notifier.CollectionChanged += ItemsSource_CollectionChanged;
+            }
+            else
+            {
+                notifier.CollectionChanged -= ItemsSource_CollectionChanged;
+            }
         }
 
         /// <summary>
@@ -167,13 +195,10 @@ namespace Infragistics.Controls.DataSource
             {
                 ReadItems();
             }
-            UpdateSchema();
 
+            // The change is passed on before a first item's schema is announced, so the schema's
+            // listeners see the items.
             var notifier = UpdateNotifier;
-            if (notifier == null)
-            {
-                return;
-            }
             switch (e.Action)
             {
                 case NotifyCollectionChangedAction.Add:
@@ -208,6 +233,7 @@ namespace Infragistics.Controls.DataSource
                     notifier.NotifyClearItems();
                     break;
             }
+            UpdateSchema();
         }
     }
 }

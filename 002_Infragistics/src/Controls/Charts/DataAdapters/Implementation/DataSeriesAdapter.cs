@@ -478,11 +478,10 @@ namespace Infragistics.Controls.Charts.DataAdapters.Implementation
         void ClearCachedProviders()
         {
             // Detaching notifiers stops providers from an earlier run from calling Refresh after
-            // they are replaced; dropping their items source unsubscribes them from its changes.
+            // they are replaced, and unsubscribes them from their items' changes.
             foreach (var p in _cachedProviders.Keys)
             {
                 _cachedProviders[p].UpdateNotifier = null;
-                _cachedProviders[p].ItemsSource = null;
             }
             _cachedProviders.Clear();
         }
