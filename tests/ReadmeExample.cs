@@ -21,7 +21,8 @@ public sealed class ProductsPage : Page
         grid.SortDescriptions.Add(new SortDescription("Price", ListSortDirection.Descending));
         grid.SelectedItemsChanged += (sender, e) =>
         {
-            foreach (Product product in e.AddedItems)
+            // A change that only removes items from the selection adds none.
+            foreach (Product product in e.AddedItems ?? new List<object>())
             {
                 System.Diagnostics.Debug.WriteLine("Selected " + product.Name);
             }

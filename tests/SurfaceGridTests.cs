@@ -42,4 +42,13 @@ public class SurfaceGridTests
 
         Assert.Equal(expected, grid.Points[new GridLocation { Row = 1, Col = 1 }].Z, 9);
     }
+
+    [Fact]
+    public void SparseDataLeavesNoGridPointWithoutNeighbors()
+    {
+        var grid = new RectangularSurfaceGridDataSampler().SurfaceGrid;
+        grid.DataInterpolation = SurfaceGridDataInterpolation.Average;
+        grid.Update(new[] { P(0, 0, 1), P(0.1, 0, 2), P(0.2, 0, 3), P(0.3, 0, 4), P(10, 0, 5) });
+        Assert.Equal(3, grid.Points[new GridLocation { Row = 0, Col = 2 }].Z); // x = 5: no data within a step
+    }
 }

@@ -79,7 +79,7 @@ namespace Infragistics.Controls
 		// The registration for the dependency property.
 		public static readonly DependencyProperty PaddingProperty = DependencyProperty.Register(
 				"Padding", typeof(Thickness), typeof(Column), new PropertyMetadata(
-					default(Thickness), //default value
+					new Thickness(5), //default value, the core's
 					new PropertyChangedCallback((sender, e) =>
 					{
 						Thickness newVal = (Thickness)e.NewValue;

@@ -186,7 +186,7 @@ public GridEasingFunctionType EasingFunctionType
     }
 
     public static readonly DependencyProperty DurationMillisecondsProperty =
-        DependencyProperty.Register( "DurationMilliseconds", typeof(int), typeof(GridAnimationPhaseSettings), new PropertyMetadata(  0, (DependencyObject sender, DependencyPropertyChangedEventArgs e) => {
+        DependencyProperty.Register( "DurationMilliseconds", typeof(int), typeof(GridAnimationPhaseSettings), new PropertyMetadata(  300, (DependencyObject sender, DependencyPropertyChangedEventArgs e) => {
 			
 				int castedValue = (int)e.NewValue;			
 				GridAnimationPhaseSettings GridAnimationPhaseSettingsInstance = (GridAnimationPhaseSettings)sender;
@@ -212,7 +212,7 @@ public GridEasingFunctionType EasingFunctionType
     
 
     public static readonly DependencyProperty PerItemDelayMillisecondsProperty =
-        DependencyProperty.Register( "PerItemDelayMilliseconds", typeof(int), typeof(GridAnimationPhaseSettings), new PropertyMetadata(  0, (DependencyObject sender, DependencyPropertyChangedEventArgs e) => {
+        DependencyProperty.Register( "PerItemDelayMilliseconds", typeof(int), typeof(GridAnimationPhaseSettings), new PropertyMetadata(  -1, (DependencyObject sender, DependencyPropertyChangedEventArgs e) => {
 			
 				int castedValue = (int)e.NewValue;			
 				GridAnimationPhaseSettings GridAnimationPhaseSettingsInstance = (GridAnimationPhaseSettings)sender;
@@ -225,7 +225,7 @@ public GridEasingFunctionType EasingFunctionType
     
 
     public static readonly DependencyProperty SubItemDurationMillisecondsProperty =
-        DependencyProperty.Register( "SubItemDurationMilliseconds", typeof(int), typeof(GridAnimationPhaseSettings), new PropertyMetadata(  0, (DependencyObject sender, DependencyPropertyChangedEventArgs e) => {
+        DependencyProperty.Register( "SubItemDurationMilliseconds", typeof(int), typeof(GridAnimationPhaseSettings), new PropertyMetadata(  -1, (DependencyObject sender, DependencyPropertyChangedEventArgs e) => {
 			
 				int castedValue = (int)e.NewValue;			
 				GridAnimationPhaseSettings GridAnimationPhaseSettingsInstance = (GridAnimationPhaseSettings)sender;
@@ -238,7 +238,7 @@ public GridEasingFunctionType EasingFunctionType
     
 
     public static readonly DependencyProperty DesiredSubItemDurationMillisecondsProperty =
-        DependencyProperty.Register( "DesiredSubItemDurationMilliseconds", typeof(int), typeof(GridAnimationPhaseSettings), new PropertyMetadata(  0, (DependencyObject sender, DependencyPropertyChangedEventArgs e) => {
+        DependencyProperty.Register( "DesiredSubItemDurationMilliseconds", typeof(int), typeof(GridAnimationPhaseSettings), new PropertyMetadata(  300, (DependencyObject sender, DependencyPropertyChangedEventArgs e) => {
 			
 				int castedValue = (int)e.NewValue;			
 				GridAnimationPhaseSettings GridAnimationPhaseSettingsInstance = (GridAnimationPhaseSettings)sender;
@@ -264,7 +264,7 @@ public GridEasingFunctionType EasingFunctionType
     
 
     public static readonly DependencyProperty EasingFunctionTypeProperty =
-        DependencyProperty.Register( "EasingFunctionType", typeof(GridEasingFunctionType), typeof(GridAnimationPhaseSettings), new PropertyMetadata( GridEasingFunctionType.Linear, (DependencyObject sender, DependencyPropertyChangedEventArgs e) => {
+        DependencyProperty.Register( "EasingFunctionType", typeof(GridEasingFunctionType), typeof(GridAnimationPhaseSettings), new PropertyMetadata( GridEasingFunctionType.CubicInOut, (DependencyObject sender, DependencyPropertyChangedEventArgs e) => {
 			
 				GridEasingFunctionType castedValue = (GridEasingFunctionType)e.NewValue;			
 				GridAnimationPhaseSettings GridAnimationPhaseSettingsInstance = (GridAnimationPhaseSettings)sender;

@@ -237,7 +237,7 @@ namespace Infragistics.Controls
 		public static readonly DependencyProperty MaxFractionDigitsProperty = DependencyProperty.Register("MaxFractionDigits"
 		, typeof(int)
 		, typeof(NumericColumn)
-		, new PropertyMetadata(0
+		, new PropertyMetadata(10
 		, (sender, e) => 
 		{
 			int newValue = (int)e.NewValue;
@@ -313,7 +313,7 @@ namespace Infragistics.Controls
 		public static readonly DependencyProperty MinIntegerDigitsProperty = DependencyProperty.Register("MinIntegerDigits"
 		, typeof(int)
 		, typeof(NumericColumn)
-		, new PropertyMetadata(0
+		, new PropertyMetadata(-1
 		, (sender, e) => 
 		{
 			int newValue = (int)e.NewValue;
@@ -351,7 +351,7 @@ namespace Infragistics.Controls
 		public static readonly DependencyProperty MaxIntegerDigitsProperty = DependencyProperty.Register("MaxIntegerDigits"
 		, typeof(int)
 		, typeof(NumericColumn)
-		, new PropertyMetadata(0
+		, new PropertyMetadata(-1
 		, (sender, e) => 
 		{
 			int newValue = (int)e.NewValue;

@@ -2,7 +2,8 @@
  * Lays a rectangular grid over the XY bounds of scattered data points, with one column per distinct
  * X and one row per distinct Y, capped at MaximumPointsX columns and MaximumPointsY rows, and fills
  * each grid point's Z through a DataInterpolator. A grid point's neighbors are the data points in
- * the four grid cells around it, that is, at most one grid step away along each axis.
+ * the four grid cells around it, that is, at most one grid step away along each axis, or all the
+ * data where none lies so near.
  */
 using System;
 using System.Collections.Generic;
@@ -63,8 +64,10 @@ namespace Infragistics
 
 		public IList<XYZ> GetNeighbors(GridPoint point)
 		{
-			return this._data.Where(p => Math.Abs(p.X - point.X) <= this._stepX + Tolerance
+			var near = this._data.Where(p => Math.Abs(p.X - point.X) <= this._stepX + Tolerance
 				&& Math.Abs(p.Y - point.Y) <= this._stepY + Tolerance).ToList();
+			// Where the data is sparse and none lies so near, every data point is a neighbor.
+			return near.Count > 0 ? near : this._data;
 		}
 
 		public GridDistance GetDistance(GridPoint point, XYZ dataPoint)

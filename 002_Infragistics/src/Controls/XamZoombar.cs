@@ -133,7 +133,8 @@ namespace Infragistics.Controls
 			Rect bounds = this._thumbNode.Bounds;
 			double start = this.IsHorizontal ? bounds.Left : bounds.Top;
 			double size = this.IsHorizontal ? bounds.Width : bounds.Height;
-			this.Range = new Range(start / this.Length, (start + size) / this.Length);
+			// A thumb end dragged past the scale stops at its end, as the track and MoveTo do.
+			this.Range = new Range(Math.Max(0, start / this.Length), Math.Min(1, (start + size) / this.Length));
 		}
 	}
 
