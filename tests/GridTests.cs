@@ -85,5 +85,14 @@ public class GridTests
         Assert.Equal("Grid", part.Name.LocalName);
     }
 
+    [Fact]
+    public void BrushBlendsKeepTheHueOfAColourFadedFromWhite()
+    {
+        var white = Windows.UI.Color.FromArgb(255, 255, 255, 255);
+        var blue = Windows.UI.Color.FromArgb(255, 0, 0, 255);
+        Assert.Equal(Windows.UI.Color.FromArgb(255, 128, 128, 255), Infragistics.BrushUtil.GetInterpolation(white, 0.5, blue, Infragistics.InterpolationMode.HSVDirect));
+        Assert.Equal(Windows.UI.Color.FromArgb(255, 128, 128, 255), Infragistics.BrushUtil.GetInterpolation(white, 0.5, blue, Infragistics.InterpolationMode.SRGB));
+    }
+
     private static string Here([CallerFilePath] string path = "") => path;
 }
