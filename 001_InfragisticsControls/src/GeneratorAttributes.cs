@@ -14,15 +14,13 @@ namespace System.Runtime.CompilerServices
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class JSClientNameAttribute : Attribute
     {
-        public JSClientNameAttribute(string name) { Name = name; }
-        public string Name { get; }
+        public JSClientNameAttribute(string name) { }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class ClientNameAttribute : Attribute
     {
-        public ClientNameAttribute(string name) { Name = name; }
-        public string Name { get; }
+        public ClientNameAttribute(string name) { }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
@@ -31,16 +29,14 @@ namespace System.Runtime.CompilerServices
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class MainWidgetAttribute : Attribute
     {
-        public MainWidgetAttribute(string name) { Name = name; }
-        public string Name { get; }
+        public MainWidgetAttribute(string name) { }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class SuppressWidgetMemberAttribute : Attribute
     {
         public SuppressWidgetMemberAttribute() { }
-        public SuppressWidgetMemberAttribute(string platforms) { Platforms = platforms; }
-        public string Platforms { get; }
+        public SuppressWidgetMemberAttribute(string platforms) { }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
@@ -49,22 +45,19 @@ namespace System.Runtime.CompilerServices
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class WidgetDefaultStringAttribute : Attribute
     {
-        public WidgetDefaultStringAttribute(string value) { Value = value; }
-        public string Value { get; }
+        public WidgetDefaultStringAttribute(string value) { }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class WidgetDefaultNumberAttribute : Attribute
     {
         public WidgetDefaultNumberAttribute() { }
-        public WidgetDefaultNumberAttribute(double value) { Value = value; }
-        public double Value { get; }
+        public WidgetDefaultNumberAttribute(double value) { }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class WidgetDefaultBooleanAttribute : Attribute
     {
-        public WidgetDefaultBooleanAttribute(bool value) { Value = value; }
-        public bool Value { get; }
+        public WidgetDefaultBooleanAttribute(bool value) { }
     }
 }
