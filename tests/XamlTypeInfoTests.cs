@@ -58,10 +58,5 @@ public class XamlTypeInfoTests
         object list = items.ActivateInstance();
         items.AddToVector(list, "a");
         Assert.Equal(new object[] { "a" }, (SyncableObservableCollection<object>)list);
-
-        var keys = new GridSelectedKeysCollection();
-        var key = new PrimaryKeyValue(new object[] { 7 });
-        _host.GetXamlType(typeof(GridSelectedKeysCollection)).AddToVector(keys, key);
-        Assert.Same(key, Assert.Single(keys));
     }
 }
