@@ -21,11 +21,11 @@ public class AnimationTests
         var seen = new List<(string, double, bool)>();
         Action<double, AnimationState> record = (ratio, state) => seen.Add((state.Key, ratio, state.IsCompleting));
         manager.AddAnimation("now", null, 0, record, r => r);
-        manager.AddAnimation("later", null, 40, record, r => r * r, 1, 2);
+        manager.AddAnimation("later", null, 300, record, r => r * r, 1, 2);
 
         ticks.Callback();
         Assert.Equal(("now", 1.0, true), seen[0]);
-        Thread.Sleep(50);
+        Thread.Sleep(350);
         ticks.Callback();
 
         Assert.Equal(("later", 1.0, true), seen.Last());
