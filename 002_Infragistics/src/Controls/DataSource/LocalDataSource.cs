@@ -18,7 +18,6 @@ namespace Infragistics.Controls.DataSource
         private readonly RearrangedListView _view;
         private readonly SortDescriptionCollection _sortDescriptions = new SortDescriptionCollection();
         private readonly FilterExpressionCollection _filterExpressions = new FilterExpressionCollection();
-        private IEnumerable _itemsSource;
         private IDataSourceUpdateNotifier _updateNotifier;
 
         public LocalDataSource()
@@ -34,10 +33,9 @@ namespace Infragistics.Controls.DataSource
 
         public IEnumerable ItemsSource
         {
-            get { return _itemsSource; }
+            get { return (IEnumerable)_provider.ItemsSource; }
             set
             {
-                _itemsSource = value;
                 // The provider announces the new items' schema as it reads them; the event is
                 // raised here after the view is rebuilt, so its listeners see the new items.
                 _provider.SchemaChanged -= Provider_SchemaChanged;
