@@ -105,18 +105,29 @@ public class DataSourceTests
         var ds = new LocalDataSource { ItemsSource = people };
         var recorder = new Recorder();
         ds.UpdateNotifier = recorder;
-        IDataSourceSchema schema = null;
-        ds.SchemaChanged += (s, e) => schema = e.Schema;
+        ds.SchemaChanged += (s, e) => recorder.Log.Add("schema " + e.Count);
         Assert.Null(ds.ActualSchema);
 
+        // The grid hears of the schema, with the first item, before any item notice.
         people.Add(P("Cy", 30));
-        Assert.Same(ds.ActualSchema, schema);
+        Assert.NotNull(ds.ActualSchema);
         people.Add(P("Al", 40));
         people.Insert(1, P("Bo", 20));
         people.RemoveAt(0);
         people[1] = P("Di", 50);
         people.Clear();
-        Assert.Equal(new[] { "insert 0 Cy", "insert 1 Al", "insert 1 Bo", "remove 0 Cy", "remove 1 Al", "insert 1 Di", "clear" }, recorder.Log);
+        Assert.Equal(new[] { "schema 1", "clear", "insert 1 Al", "insert 1 Bo", "remove 0 Cy", "remove 1 Al", "insert 1 Di", "clear" }, recorder.Log);
+
+        // So it does for a plain list that starts empty and reports its first item itself.
+        var empty = new List<Person>();
+        ds.ItemsSource = empty;
+        recorder.Log.Clear();
+        empty.Add(P("Ed", 60));
+        ds.NotifyInsertItem(0, empty[0]);
+        ds.ItemsSource = empty = new List<Person>();
+        empty.Add(P("Fay", 70));
+        ds.NotifyClearItems();
+        Assert.Equal(new[] { "schema 1", "clear", "schema 1", "clear" }, recorder.Log);
 
         // Sorted by Age: a source index becomes the item's sorted place.
         var list = new List<Person> { P("Cy", 30), P("Al", 40) };

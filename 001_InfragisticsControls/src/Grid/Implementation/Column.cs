@@ -631,7 +631,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
                     break;
                 case TitlePropertyName:
-                    this.ActualTitle = (string)newValue;
+                    this.ActualTitle = (string)newValue ?? Key;
                     break;
 
                 case SelectedBackgroundPropertyName:

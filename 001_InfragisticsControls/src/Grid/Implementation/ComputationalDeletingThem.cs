@@ -317,6 +317,11 @@ namespace Infragistics.Controls.Grid.Implementation
             if (value is double) { return (double)value; }
             if (value is float) { return (float)value; }
             if (value is long) { return (long)value; }
+            if (value is decimal) { return (double)(decimal)value; }
+            if (value is short) { return (short)value; }
+            if (value is byte) { return (byte)value; }
+            if (value is sbyte) { return (sbyte)value; }
+            if (value is bool) { return (bool)value ? 1 : 0; }
             double result;
             if (value is string && double.TryParse((string)value, out result))
             {

@@ -148,7 +148,7 @@ namespace Infragistics.Controls.Grid.Implementation
                 showingStyle = grid.ColumnShowingAnimationMode;
             }
 
-            if (showingStyle == ColumnShowingAnimationMode.None)
+            if (showingStyle == ColumnShowingAnimationMode.Auto)
             {
                 showingStyle = actualColumn.GetPreferredShowingAnimationMode();
             }
@@ -376,7 +376,7 @@ namespace Infragistics.Controls.Grid.Implementation
             else { mainSettings = _defaultColumnSettings.ColumnExchangingMainPhase; }
 
             ColumnExchangingAnimationMode actualExchangeStyle = grid.ColumnExchangingAnimationMode;
-            if (actualExchangeStyle == ColumnExchangingAnimationMode.None)
+            if (actualExchangeStyle == ColumnExchangingAnimationMode.Auto)
             {
                 actualExchangeStyle = actualNewColumn.GetPreferredExchangingAnimationMode();
             }
@@ -1270,7 +1270,7 @@ namespace Infragistics.Controls.Grid.Implementation
                 grid.OnColumnHidingAnimationCanceled(actualColumn);
                 OnAnimationCanceled(animationId);
             };
-            if (hidingStyle == ColumnHidingAnimationMode.None)
+            if (hidingStyle == ColumnHidingAnimationMode.Auto)
             {
                 hidingStyle = actualColumn.GetPreferredHidingAnimationMode();
             }

@@ -165,11 +165,21 @@ namespace Infragistics.Controls.DataSource
         /// </summary>
         public void NotifyClearItems()
         {
+            _provider.UpdateSchema();
             _view.Refresh();
         }
 
+        /// <summary>
+        /// An item notice reaches the grid only once it knows the schema: the item that makes the
+        /// schema known is laid out with every other item when the schema is announced.
+        /// </summary>
         public void NotifyInsertItem(int index, object newItem)
         {
+            if (ActualSchema == null)
+            {
+                _provider.UpdateSchema();
+                return;
+            }
             _view.NotifyInsertItem(index, newItem);
         }
 
@@ -178,8 +188,15 @@ namespace Infragistics.Controls.DataSource
             _view.NotifyRemoveItem(index, oldItem);
         }
 
+        /// <summary>
+        /// The view is read again first, without notice, so the schema's listeners see every item.
+        /// </summary>
         private void Provider_SchemaChanged(object sender, DataSourceDataProviderSchemaChangedEventArgs e)
         {
+            var notifier = _view.UpdateNotifier;
+            _view.UpdateNotifier = null;
+            _view.Refresh();
+            _view.UpdateNotifier = notifier;
             if (SchemaChanged != null)
             {
                 SchemaChanged(this, new DataSourceSchemaChangedEventArgs(ActualSchema, ActualCount));

@@ -140,11 +140,14 @@ namespace Infragistics.Controls.DataSource
             }
         }
 
-        private void UpdateSchema()
+        /// <summary>
+        /// True when this call made the schema known and announced it.
+        /// </summary>
+        internal bool UpdateSchema()
         {
             if (_schemaType != null || _items == null)
             {
-                return;
+                return false;
             }
             object first = null;
             foreach (var item in _items)
@@ -157,7 +160,7 @@ namespace Infragistics.Controls.DataSource
             }
             if (first == null)
             {
-                return;
+                return false;
             }
             _schemaType = first.GetType();
             var properties = _schemaType.GetProperties(BindingFlags.Public | BindingFlags.Instance)
@@ -170,6 +173,7 @@ namespace Infragistics.Controls.DataSource
             {
                 SchemaChanged(this, new DataSourceDataProviderSchemaChangedEventArgs(_actualSchema, ActualCount));
             }
+            return true;
         }
 
         internal static DataSourceSchemaPropertyType ToSchemaType(Type type)
@@ -196,9 +200,14 @@ namespace Infragistics.Controls.DataSource
                 ReadItems();
             }
 
-            // The change is passed on before a first item's schema is announced, so the schema's
-            // listeners see the items.
+            // A listener knows the schema before it hears of an item: the change that makes the
+            // schema known is announced with it, and passed on as a whole.
             var notifier = UpdateNotifier;
+            if (UpdateSchema())
+            {
+                notifier.NotifyClearItems();
+                return;
+            }
             switch (e.Action)
             {
                 case NotifyCollectionChangedAction.Add:
@@ -233,7 +242,6 @@ namespace Infragistics.Controls.DataSource
                     notifier.NotifyClearItems();
                     break;
             }
-            UpdateSchema();
         }
     }
 }
