@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Collections.ObjectModel;
 using GridODataTest;
 using Infragistics.Controls.DataSource;
@@ -189,6 +190,30 @@ public class DataSourceTests
         Assert.Equal(false, isOf.Evaluate(bob, provider, null));
         var cast = new FunctionFilterExpression(FilterExpressionFunctionType.Cast, FilterExpression.Property("Tag"), FilterExpression.Literal("Edm.String"));
         Assert.Null(cast.Evaluate(bob, provider, null));
+    }
+
+    [Fact]
+    public void ODataLiteralsAreWrittenTheSameInEveryCulture()
+    {
+        var filter = new OperationFilterExpression(
+            new OperationFilterExpression("Score", FilterExpressionOperatorType.GreaterThan, 88.25),
+            FilterExpressionOperatorType.And,
+            new OperationFilterExpression("Born", FilterExpressionOperatorType.LessThan, new DateTime(2020, 5, 1, 8, 30, 0)));
+        var before = CultureInfo.CurrentCulture;
+        try
+        {
+            foreach (var culture in new[] { "de-DE", "th-TH" })
+            {
+                CultureInfo.CurrentCulture = new CultureInfo(culture);
+                var visitor = new ODataDataSourceFilterExpressionVisitor();
+                visitor.Visit(filter);
+                Assert.Equal("Score gt 88.25 and Born lt datetime'2020-05-01T08:30'", visitor.ToString());
+            }
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = before;
+        }
     }
 
     class PropertyCollector : FilterExpressionVisitor

@@ -133,6 +133,15 @@ namespace Infragistics.Controls
 
         }
 
+        /// <summary>
+        /// A pointer pressed while the tool is current is bound as the first was, so a second
+        /// finger on the other end of the thumb resizes that end.
+        /// </summary>
+        public override void PointerPressed(PointerRoutedEventArgs e)
+        {
+            CanStart(e);
+        }
+
         public override void PointerMoved()
         {
             // Example: previous (100,50) and current (104,47) give delta (4,-3).

@@ -2,9 +2,10 @@
  * A thumb whose framework element ResizingTool resizes by either end. The element fills Bounds on
  * the canvas; a press within GripSize of the low end (left or top) or of the high end (right or
  * bottom) hits a resize thumb and picks that end. DoResize moves the picked end by the drag, never
- * past the other end. Start keeps the bounds, and Finish restores them when the resize was
- * canceled. Resized is raised whenever a resize or a restore changes the bounds. The vertical
- * thumb works as the horizontal one with X and Y swapped.
+ * nearer the other end than the width of both grips, so the thumb can still be hit. Start keeps
+ * the bounds, and Finish restores them when the resize was canceled. Resized is raised whenever
+ * a resize or a restore changes the bounds. The vertical thumb works as the horizontal one with X
+ * and Y swapped.
  */
 using System;
 using Windows.Foundation;
@@ -78,11 +79,11 @@ namespace Infragistics.Controls
 			double low = bounds.Left, high = bounds.Right, move = this.Axis(delta).X;
 			if (this.AtLowEnd)
 			{
-				low = Math.Min(low + move, high);
+				low = Math.Min(low + move, high - 2 * GripSize);
 			}
 			else
 			{
-				high = Math.Max(high + move, low);
+				high = Math.Max(high + move, low + 2 * GripSize);
 			}
 
 			this.Resize(this.Axis(new Rect(low, bounds.Top, high - low, bounds.Height)));

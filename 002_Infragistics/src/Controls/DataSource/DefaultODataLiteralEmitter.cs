@@ -1,7 +1,7 @@
 /*
  * Converts CLR values into OData URI literal text for filter queries. EmitLiteral checks the
  * runtime type in a fixed order and hands dates, durations and offsets to private formatters.
- * Strings are quoted, and every other value uses its own ToString.
+ * Strings are quoted, and every other value is written in the invariant culture.
  */
 using System;
 using System.Linq;
@@ -54,8 +54,9 @@ namespace Infragistics.Controls.DataSource
 				}
 				return result;
 			}
-			// Numbers, Guids and any other type fall through to ToString() with no quoting.
-			return value.ToString();
+			// Numbers, Guids and any other type are written as the invariant culture writes them,
+			// with no quoting.
+			return Convert.ToString(value, CultureInfo.InvariantCulture);
 		}
 
 		private string EmitTimespan(TimeSpan value)
@@ -133,15 +134,15 @@ namespace Infragistics.Controls.DataSource
 			// digits.
 			if (value.Second == 0 && value.Millisecond == 0)
 			{
-				datetimeStr = value.ToString("yyyy-MM-ddTHH:mm");
+				datetimeStr = value.ToString("yyyy-MM-ddTHH:mm", CultureInfo.InvariantCulture);
 			}
 			else if (value.Millisecond == 0)
 			{
-				datetimeStr = value.ToString("yyyy-MM-ddTHH:mm:ss");
+				datetimeStr = value.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
 			}
 			else
 			{
-				datetimeStr = value.ToString("yyyy-MM-ddTHH:mm:ss.fffffff");
+				datetimeStr = value.ToString("yyyy-MM-ddTHH:mm:ss.fffffff", CultureInfo.InvariantCulture);
 			}
 			return "datetime'" + datetimeStr + "'";
 		}
