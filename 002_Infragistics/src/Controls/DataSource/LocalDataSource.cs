@@ -44,7 +44,7 @@ namespace Infragistics.Controls.DataSource
                 _view.Refresh();
                 if (ActualSchema != null)
                 {
-                    Provider_SchemaChanged(_provider, null);
+                    RaiseSchemaChanged();
                 }
             }
         }
@@ -197,6 +197,11 @@ namespace Infragistics.Controls.DataSource
             _view.UpdateNotifier = null;
             _view.Refresh();
             _view.UpdateNotifier = notifier;
+            RaiseSchemaChanged();
+        }
+
+        private void RaiseSchemaChanged()
+        {
             if (SchemaChanged != null)
             {
                 SchemaChanged(this, new DataSourceSchemaChangedEventArgs(ActualSchema, ActualCount));
