@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using Windows.UI.Xaml;
 
 namespace Infragistics.Controls.Grid.ExportData
@@ -158,16 +159,16 @@ namespace Infragistics.Controls.Grid.ExportData
             StringBuilder sb = new StringBuilder();
             sb.Append("{ ");
             sb.Append("type : \"" + this.Type + "\", ");
-            sb.Append("x : " + this.X + ", ");
-            sb.Append("y : " + this.Y + ", ");
-            sb.Append("height : " + this.Height + ", ");
-            sb.Append("width : " + this.Width + ", ");
-            sb.Append("selectedStatus : " + this.SelectedStatus + ", ");
-            sb.Append("virtualizationPercentage : " + this.VirtualizationPercentage + ", ");
+            sb.Append("x : " + this.X.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("y : " + this.Y.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("height : " + this.Height.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("width : " + this.Width.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("selectedStatus : " + this.SelectedStatus.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("virtualizationPercentage : " + this.VirtualizationPercentage.ToString(CultureInfo.InvariantCulture) + ", ");
             sb.Append("backgroundBrushData : " + this.BackgroundBrushData.Serialize() + ", ");
             sb.Append("horizontalAlignment : " + (int)this.HorizontalAlignment + ", ");
             sb.Append("verticalAlignment : " + (int)this.VerticalAlignment + ", ");
-            sb.Append("renderValue : \"" + this.RenderValue + "\", ");
+            sb.Append("renderValue : \"" + EscapeString(this.RenderValue) + "\", ");
 
             if (this.TextColor != null)
             {
@@ -196,7 +197,7 @@ namespace Infragistics.Controls.Grid.ExportData
             }
             if (!Double.IsNaN(this.FontSize))
             {
-                sb.Append("fontSize : " + this.FontSize + ", ");
+                sb.Append("fontSize : " + this.FontSize.ToString(CultureInfo.InvariantCulture) + ", ");
             }
             
             this.SerializeOverride(sb);
@@ -231,5 +232,29 @@ namespace Infragistics.Controls.Grid.ExportData
         /// <param name="sb">The StringBuilder.</param>
         /// <returns></returns>
         protected virtual void SerializeOverride(StringBuilder sb) { }
+
+        /// <summary>
+        /// Escapes a text for a double-quoted string of the serialized script; null becomes empty.
+        /// </summary>
+        internal static string EscapeString(string value)
+        {
+            if (value == null)
+            {
+                return string.Empty;
+            }
+            StringBuilder escaped = new StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                switch (c)
+                {
+                    case '\\': escaped.Append("\\\\"); break;
+                    case '"': escaped.Append("\\\""); break;
+                    case '\n': escaped.Append("\\n"); break;
+                    case '\r': escaped.Append("\\r"); break;
+                    default: escaped.Append(c); break;
+                }
+            }
+            return escaped.ToString();
+        }
     }
 }
