@@ -40,7 +40,7 @@ namespace Infragistics.Controls.Grid.ExportData
         protected override void SerializeOverride(StringBuilder sb)
         {
             base.SerializeOverride(sb);
-            sb.Append("imagePath : \"" + this.ImagePath + "\", ");
+            sb.Append("imagePath : \"" + EscapeString(this.ImagePath) + "\", ");
         }
     }
 }
