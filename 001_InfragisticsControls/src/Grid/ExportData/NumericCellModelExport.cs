@@ -46,7 +46,7 @@ namespace Infragistics.Controls.Grid.ExportData
         protected override void SerializeOverride(StringBuilder sb)
         {
             base.SerializeOverride(sb);
-            sb.Append("numericValue : " + this.NumericValue + ", ");
+            sb.Append("numericValue : " + this.NumericValue.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", ");
             sb.Append("maxDecimalPlaces : " + this.MaxDecimalPlaces + ", ");
             sb.Append("minDecimalPlaces : " + this.MinDecimalPlaces + ", ");
         }
