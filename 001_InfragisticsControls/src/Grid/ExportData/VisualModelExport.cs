@@ -1,5 +1,6 @@
 using Infragistics.Controls.Grid.Implementation;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Windows.Foundation;
@@ -241,6 +242,7 @@ namespace Infragistics.Controls.Grid.ExportData
         /// </summary>
         public void Reset()
         {
+            SubContentLayer.Clear();
             ContentLayer.Clear();
             FixedLayer.Clear();
             DecoratorLayer.Clear();
@@ -257,20 +259,20 @@ namespace Infragistics.Controls.Grid.ExportData
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("{");
-            sb.Append("top : " + this.Top + ", ");
-            sb.Append("left : " + this.Left + ", ");
-            sb.Append("height : " + this.Height + ", ");
-            sb.Append("width : " + this.Width + ", ");
-            sb.Append("absoluteWidth : " + this.AbsoluteWidth + ", ");
-            sb.Append("absoluteHeight : " + this.AbsoluteHeight + ", ");
-            sb.Append("headerHeight : " + this.FullHeaderHeight + ", ");
-            sb.Append("fixedRowHeight : " + this.FixedRowHeight + ", ");
-            sb.Append("fixedColumnWidthLeft : " + this.FixedColumnWidthLeft + ", ");
-            sb.Append("fixedColumnWidthRight : " + this.FixedColumnWidthRight + ", ");
-            sb.Append("dipScalingRatio: " + this.DipScalingRatio + ", ");
-            sb.Append("columnSpacing : " + this.ColumnSpacing + ", ");
-            sb.Append("separatorLeft : " + this.SeparatorLeft + ", ");
-            sb.Append("separatorRight : " + this.SeparatorRight + ", ");
+            sb.Append("top : " + this.Top.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("left : " + this.Left.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("height : " + this.Height.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("width : " + this.Width.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("absoluteWidth : " + this.AbsoluteWidth.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("absoluteHeight : " + this.AbsoluteHeight.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("headerHeight : " + this.FullHeaderHeight.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("fixedRowHeight : " + this.FixedRowHeight.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("fixedColumnWidthLeft : " + this.FixedColumnWidthLeft.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("fixedColumnWidthRight : " + this.FixedColumnWidthRight.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("dipScalingRatio: " + this.DipScalingRatio.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("columnSpacing : " + this.ColumnSpacing.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("separatorLeft : " + this.SeparatorLeft.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("separatorRight : " + this.SeparatorRight.ToString(CultureInfo.InvariantCulture) + ", ");
             sb.Append("subContentLayer: " + this.SubContentLayer.Serialize() + ", ");
             sb.Append("contentLayer : " + this.ContentLayer.Serialize() + ", ");
             sb.Append("fixedLayer : " + this.FixedLayer.Serialize() + ", ");
@@ -278,7 +280,7 @@ namespace Infragistics.Controls.Grid.ExportData
             sb.Append("headerLayer : " + this.HeaderLayer.Serialize() + ", ");
             sb.Append("headerDecoratorLayer : " + this.HeaderDecoratorLayer.Serialize() + ", ");
             sb.Append("fixedHeaderLayer : " + this.FixedHeaderLayer.Serialize() + ", ");
-            sb.Append("actualVisibleRegion: { left: " + this.ActualVisibleRegion.Left + ", top: " + this.ActualVisibleRegion.Top + ", width: " + this.ActualVisibleRegion.Width + ", height: " + this.ActualVisibleRegion.Height + "}");
+            sb.Append("actualVisibleRegion: { left: " + this.ActualVisibleRegion.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + this.ActualVisibleRegion.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + this.ActualVisibleRegion.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.ActualVisibleRegion.Height.ToString(CultureInfo.InvariantCulture) + "}");
             sb.Append("}");
             return sb.ToString();
         }
