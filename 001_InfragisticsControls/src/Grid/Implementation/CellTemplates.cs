@@ -726,7 +726,7 @@ namespace Infragistics.Controls.Grid.Implementation
                 this._verticalAlignment = value;
                 if (this._verticalAlignment != oldValue)
                 {
-                    this.OnPropertyChanged(CellModel.VerticalAlignmentPropertyName, oldValue, this._horizontalAlignment);
+                    this.OnPropertyChanged(CellModel.VerticalAlignmentPropertyName, oldValue, this._verticalAlignment);
                 }
             }
         }
@@ -1029,14 +1029,14 @@ namespace Infragistics.Controls.Grid.Implementation
                 if (this.FontInfo.FontWeight.HasValue)
                 {
                     // Weights are matched against Bold and Normal by their numeric weight and
-                    // written as those names. Any other weight, such as 600, falls to ToString on
-                    // the nullable value.
+                    // written as those names. Any other weight, such as 600, is written as its
+                    // numeric weight.
                     if (this.FontInfo.FontWeight.Value.Weight == FontWeights.Bold.Weight)
                         export.FontWeight = "Bold";
                     else if (this.FontInfo.FontWeight.Value.Weight == FontWeights.Normal.Weight)
                         export.FontWeight = "Normal";
                     else
-                        export.FontWeight = this.FontInfo.FontWeight.ToString();
+                        export.FontWeight = this.FontInfo.FontWeight.Value.Weight.ToString();
                 }
                 if (this.FontInfo.FontStyle.HasValue)
                     export.FontStyle = this.FontInfo.FontStyle.ToString();
