@@ -99,8 +99,8 @@ namespace Infragistics.Controls.Grid.Implementation
                         {
                             index -= start.Row;
 
-                            if (model.Sections[i].FooterHeight > 0)
-                                index++;
+                            if (model.Sections[i].HeaderHeight > 0)
+                                index--;
                         }
                         else if (i == current.Section)
                         {
