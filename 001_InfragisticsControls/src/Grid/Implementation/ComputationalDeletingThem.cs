@@ -1155,6 +1155,7 @@ namespace Infragistics.Controls.Grid.Implementation
                 ratio = this._easingFunction(ratio);
             }
 
+            if (this._tick == null) { return isFinished; }
             object fromValue = this.ResolveFromValue(this._fromValue, model, cell, cell.Path);
 
             this._tick.Invoke(ratio, fromValue, this._toValue, cell, model);
