@@ -38,10 +38,10 @@ namespace Infragistics.Controls.Grid.Implementation
 
                 if(_dateTimeFormat != oldValue)
                 {
-                    // Raised with DateValue as the animation type; the base handling records the
+                    // Raised with EnumValue as the animation type; the base handling records the
                     // name as user-set, and this class's override then invalidates the formatter.
                     this.OnPropertyChanged(DateTimeColumn.DateTimeFormatPropertyName,
-                        CellPropertyAnimationType.DateValue,
+                        CellPropertyAnimationType.EnumValue,
                         oldValue, 
                         _dateTimeFormat);
                 }
