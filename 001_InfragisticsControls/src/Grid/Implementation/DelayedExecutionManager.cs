@@ -1,8 +1,8 @@
 /*
  * Runs actions after a delay on DispatcherTimer ticks and returns an integer id that CancelPending
  * uses to stop the timer first. _timers maps each id to its timer, and _actions maps a timer to
- * the action it will run. When a tick runs its action, it removes the timer from _actions, which
- * frees that timer for reuse by a later ExecuteIn call under a new id.
+ * the action it will run. When a tick runs its action, or CancelPending stops it, the timer leaves
+ * _actions, which frees that timer for reuse by a later ExecuteIn call under a new id.
  */
 using System;
 using System.Collections.Generic;
@@ -23,7 +23,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
         /// <summary>
         /// A timer has an entry here from the time it is scheduled until its tick has run the
-        /// action.
+        /// action or it is cancelled.
         /// </summary>
         private Dictionary<DispatcherTimer, Action> _actions;
 
@@ -50,7 +50,7 @@ namespace Infragistics.Controls.Grid.Implementation
         {
             DispatcherTimer timer = null;
             // A timer qualifies only if it is stopped and has no action entry. A cancelled timer
-            // keeps its entry, so it is never picked. The pair is removed and the loop breaks at
+            // loses its entry, so it can be picked. The pair is removed and the loop breaks at
             // once, so iteration never goes on over the changed dictionary.
             for (int i = 0; i < _timers.Count; i++)
             {
@@ -101,6 +101,7 @@ namespace Infragistics.Controls.Grid.Implementation
             if (_timers.ContainsKey(id))
             {
                 _timers[id].Stop();
+                _actions.Remove(_timers[id]);
             }
         }
     }
