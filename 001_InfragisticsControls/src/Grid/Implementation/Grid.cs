@@ -1810,6 +1810,9 @@ namespace Infragistics.Controls.Grid.Implementation
             // set the column state to hidden
             newColumn.State = ColumnStates.Hidden;
 
+            // the old column may have shifted if the new column was removed above
+            oldColumnIndex = Columns.IndexOf(oldColumn);
+
             // insert the new column beside the old one
             if (insertionAdjustmentNeeded) Columns.Insert(oldColumnIndex + 1, newColumn);
             else Columns.Insert(oldColumnIndex, newColumn);
