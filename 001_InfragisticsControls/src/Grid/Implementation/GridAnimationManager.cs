@@ -763,6 +763,7 @@ namespace Infragistics.Controls.Grid.Implementation
             if (actualExchangeStyle != ColumnExchangingAnimationMode.Crossfade &&
                 actualExchangeStyle != ColumnExchangingAnimationMode.SlideToBottomAndCrossfade &&
                 actualExchangeStyle != ColumnExchangingAnimationMode.SlideToLeftAndCrossfade &&
+                actualExchangeStyle != ColumnExchangingAnimationMode.SlideToRightAndCrossfade &&
                 actualExchangeStyle != ColumnExchangingAnimationMode.SlideToTopAndCrossfade)
             {
                 cellsEffect2.ToValue = 1.0;
@@ -1341,7 +1342,9 @@ namespace Infragistics.Controls.Grid.Implementation
                 CellModel cell = (CellModel)target;
                 double offset = cell.LeftPercentOffset;
                 if (hidingStyle == ColumnHidingAnimationMode.SlideToTop ||
-                    hidingStyle == ColumnHidingAnimationMode.SlideToBottom)
+                    hidingStyle == ColumnHidingAnimationMode.SlideToBottom ||
+                    hidingStyle == ColumnHidingAnimationMode.SlideToTopAndFadeOut ||
+                    hidingStyle == ColumnHidingAnimationMode.SlideToBottomAndFadeOut)
                 {
                     offset = cell.TopOffset;
                 }
