@@ -363,9 +363,9 @@ namespace Infragistics.Controls.Grid.Implementation
 			ColumnEffect effect;
 			List<ColumnEffect> finishedEffects = new List<ColumnEffect>();
 
-			for (int k = 0; k < this._columnEffects.Count; k++)
+			for (int k = this._columnEffects.Count - 1; k >= 0; k--)
 			{
-				if (model.GetColumnById(this._columnEffects[k].ColumnId) == null)
+				if (k < this._columnEffects.Count && model.GetColumnById(this._columnEffects[k].ColumnId) == null)
 				{
 					this.RemoveColumnEffect(this._columnEffects[k].ColumnId, false, this._columnEffects[k]);
 				}
@@ -451,6 +451,7 @@ namespace Infragistics.Controls.Grid.Implementation
 			bool completelyDone = true;
 			// localize this object so it doesn't need to be created each loop
 			CellPath p = new CellPath(0,0,0);
+			List<RowEffect> finishedEffects = new List<RowEffect>();
 
 			for (int r = 0; r < this._rowEffects.Count; r++)
 			{
@@ -464,6 +465,16 @@ namespace Infragistics.Controls.Grid.Implementation
 				{
 					completelyDone = false;
 				}
+				else
+				{
+					finishedEffects.Add(effect);
+				}
+			}
+
+			for (int i = 0; i < finishedEffects.Count; i++)
+			{
+				this.RemoveRowEffect(finishedEffects[i].Path, false, finishedEffects[i]);
+				finishedEffects[i].NotifyFinished();
 			}
 
 			return completelyDone;
@@ -829,10 +840,10 @@ namespace Infragistics.Controls.Grid.Implementation
 
         public void PositionModel(CellModel model, VisualModel visualModel, double left, double top, double width, double height)
         {
-            model.X = (int)Math.Round(left + model.LeftOffset + model.LeftPercentOffset * model.Width);
-            model.Y = (int)Math.Round(top + model.TopOffset + model.TopPercentOffset * model.Height);
             model.Width = (int)width;
             model.Height = (int)height;
+            model.X = (int)Math.Round(left + model.LeftOffset + model.LeftPercentOffset * model.Width);
+            model.Y = (int)Math.Round(top + model.TopOffset + model.TopPercentOffset * model.Height);
         }
         private RecyclingManager _recyclingManager = new RecyclingManager();
 	}
