@@ -88,7 +88,7 @@ namespace Infragistics.Controls.Grid.Implementation
             if ((wholePortion.Length - 1) >= maxIntegerDigits)
             {
                 wholePortion = wholePortion.Substring(wholePortion.Length - maxIntegerDigits, maxIntegerDigits);
-                remainder = Int32.Parse(wholePortion) + Math.Abs(value - Math.Truncate(value));
+                remainder = Double.Parse(wholePortion) + Math.Abs(value - Math.Truncate(value));
 
                 if (value < 0)
                 {
