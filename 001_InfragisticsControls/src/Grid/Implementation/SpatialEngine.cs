@@ -743,7 +743,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
             for (int nThisSpacer = _yankedSpacers.Count - 1; nThisSpacer >= 0; nThisSpacer--)
             {
-                spacers[oldIndex].Add(_yankedSpacers[nThisSpacer]);
+                spacers[newIndex].Add(_yankedSpacers[nThisSpacer]);
                 _yankedSpacers.RemoveAt(nThisSpacer);
             }
         }
