@@ -276,7 +276,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
 			if (startIndex == -201)
 			{
-				var path = new CellPath(0, sectionIndex, -200);
+				var path = new CellPath(0, sectionIndex, -201);
 				this.UpdateSectionVisual(
 					path,
 					model,
