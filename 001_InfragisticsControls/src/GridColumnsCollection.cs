@@ -68,9 +68,15 @@ namespace Infragistics.Controls
 					break;
 
 				case NotifyCollectionChangedAction.Move:
+					this.Move(e.OldStartingIndex, e.NewStartingIndex);
 					break;
 
 				case NotifyCollectionChangedAction.Reset:
+					this.Clear();
+					for (int i = 0; i < this.Inner.Count; i++)
+					{
+						this.Add(this.Inner[i] == null ? null : (Column)this.Inner[i].ExternalObject);
+					}
 					break;
 			}
 
