@@ -143,12 +143,16 @@ namespace Infragistics
         {
             DateTime now = DateTime.Now;
 
-            // Finished keys are removed after the loop, because the dictionary can't change while
-            // it is being enumerated.
-            List<string> completedKeys = new List<string>();
+            // Finished animations are removed after the loop; the loop runs over a copy because
+            // callbacks may add or cancel animations.
+            List<AnimationState> completedStates = new List<AnimationState>();
 
-            foreach (AnimationState state in _currentAnimations.Values)
+            foreach (AnimationState state in new List<AnimationState>(_currentAnimations.Values))
             {
+                AnimationState live;
+                if (!_currentAnimations.TryGetValue(state.Key, out live) || live != state)
+                    continue;
+
                 bool complete = false;
 
                 int msDone = (int)((now - state.StartTime).TotalMilliseconds);
@@ -179,14 +183,16 @@ namespace Infragistics
 
                     if (complete)
                     {
-                        completedKeys.Add(state.Key);
+                        completedStates.Add(state);
                     }
                 }
             }
 
-            foreach (string key in completedKeys)
+            foreach (AnimationState done in completedStates)
             {
-                _currentAnimations.Remove(key);
+                AnimationState current;
+                if (_currentAnimations.TryGetValue(done.Key, out current) && current == done)
+                    _currentAnimations.Remove(done.Key);
             }
 
             CheckTicking();
