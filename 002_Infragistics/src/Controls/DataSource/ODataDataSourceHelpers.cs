@@ -204,6 +204,7 @@ namespace Infragistics.Controls.DataSource
 					return typeof(double);
 
 				case "Edm.Float":
+				case "Edm.Single":
 					return typeof(float);
 
 				case "Edm.Guid":
