@@ -41,8 +41,8 @@ namespace Infragistics.Controls.Grid.ExportData
         protected override void SerializeOverride(StringBuilder sb)
         {
             base.SerializeOverride(sb);
-            sb.Append("textValue : \"" + this.TextValue + "\", ");
-            sb.Append("formatString : \"" + this.FormatString + "\", ");
+            sb.Append("textValue : \"" + EscapeString(this.TextValue) + "\", ");
+            sb.Append("formatString : \"" + EscapeString(this.FormatString) + "\", ");
         }
     }
 }
