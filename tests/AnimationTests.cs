@@ -20,7 +20,13 @@ public class AnimationTests
         var manager = new AnimationManager(ticks);
         var seen = new List<(string, double, bool)>();
         Action<double, AnimationState> record = (ratio, state) => seen.Add((state.Key, ratio, state.IsCompleting));
-        manager.AddAnimation("now", null, 0, record, r => r);
+        // A callback may start the next animation under its own key while the manager ticks.
+        int chained = 0;
+        manager.AddAnimation("now", null, 0, (ratio, state) =>
+        {
+            record(ratio, state);
+            if (chained++ == 0) manager.AddAnimation("now", null, 0, record, r => r);
+        }, r => r);
         manager.AddAnimation("later", null, 300, record, r => r * r, 1, 2);
 
         ticks.Callback();
@@ -29,8 +35,9 @@ public class AnimationTests
         ticks.Callback();
 
         Assert.Equal(("later", 1.0, true), seen.Last());
+        Assert.Equal(2, seen.Count(s => s == ("now", 1.0, true)));
         Assert.Null(ticks.Callback);
-        Assert.Equal(3, ticks.Frames);
+        Assert.Equal(4, ticks.Frames);
     }
 
     [Fact]

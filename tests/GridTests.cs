@@ -1,7 +1,9 @@
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 using Infragistics.Controls.DataSource;
 using Infragistics.Controls.Grid;
+using Infragistics.Controls.Grid.ExportData;
 using Infragistics.Controls.Grid.Implementation;
 using Xunit;
 using CoreAnimationSettings = Infragistics.Controls.Grid.Implementation.GridAnimationSettings;
@@ -66,9 +68,26 @@ public class GridTests
         var export = model.Export();
         Assert.Equal(new[] { "ContentLayer", "DecoratorLayer", "FixedLayer", "HeaderLayer", "HeaderDecoratorLayer", "FixedHeaderLayer" },
             export.GridLayers.Select(l => l.Name));
-        string text = export.Serialize();
+        export.ContentLayer.Add(new TextCellModelExport
+        {
+            X = 1.5, TextValue = "say \"hi\"", RenderValue = "say \"hi\"\n", BackgroundBrushData = new BrushAppearanceData(),
+        });
+        var before = CultureInfo.CurrentCulture;
+        string text;
+        try
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            text = export.Serialize();
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = before;
+        }
         Assert.Contains("absoluteWidth : 300, absoluteHeight : 480", text);
         Assert.Contains("contentLayer : {", text);
+        Assert.Contains("x : 1.5, ", text);
+        Assert.Contains("renderValue : \"say \\\"hi\\\"\\n\", ", text);
+        Assert.Contains("textValue : \"say \\\"hi\\\"\", ", text);
         Assert.EndsWith("actualVisibleRegion: { left: 10, top: 20, width: 100, height: 200}}", text);
     }
 
