@@ -67,12 +67,12 @@ namespace Infragistics.Controls.Grid.Implementation
         }
         public int GetHeightForRow(int row)
         {
-            if (row == -200)
+            if (row == RowPath.SECTION_HEADER_ROW_INDEX)
             {
                 return HeaderHeight;
             }
 
-            if (row == -201)
+            if (row == RowPath.SECTION_FOOTER_ROW_INDEX)
             {
                 return FooterHeight;
             }
@@ -86,12 +86,12 @@ namespace Infragistics.Controls.Grid.Implementation
         {
             if (RowOffsets == null)
             {
-                if (row == -200)
+                if (row == RowPath.SECTION_HEADER_ROW_INDEX)
                 {
                     return 0;
                 }
 
-                if (row == -201)
+                if (row == RowPath.SECTION_FOOTER_ROW_INDEX)
                 {
                     return ResolveTotalHeight() - FooterHeight;
                 }
@@ -99,12 +99,12 @@ namespace Infragistics.Controls.Grid.Implementation
             }
             else
             {
-                if (row == -200)
+                if (row == RowPath.SECTION_HEADER_ROW_INDEX)
                 {
                     return 0;
                 }
 
-                if (row == -201)
+                if (row == RowPath.SECTION_FOOTER_ROW_INDEX)
                 {
                     return ResolveTotalHeight() - FooterHeight;
                 }
@@ -129,11 +129,11 @@ namespace Infragistics.Controls.Grid.Implementation
             y -= Offset;
             if (y < HeaderHeight)
             {
-                return new RowPath(Index, -200);
+                return new RowPath(Index, RowPath.SECTION_HEADER_ROW_INDEX);
             }
             else if (y > ResolveTotalHeight() - FooterHeight)
             {
-                return new RowPath(Index, -201);
+                return new RowPath(Index, RowPath.SECTION_FOOTER_ROW_INDEX);
             }
             y -= HeaderHeight;
 

@@ -265,18 +265,18 @@ namespace Infragistics.Controls.Grid.Implementation
 			int endIndex = sectionIndex == bottomRowSection ? bottomRow.Row : sectionInfo.RowCount - 1;
 
 			// Account for bottommost section
-			if (endIndex == -201)
+			if (endIndex == RowPath.SECTION_FOOTER_ROW_INDEX)
 				endIndex = sectionInfo.RowCount - 1;
 
 			int startIndex = 0;
 			if (topRow.Section == sectionIndex)
 			{
-				startIndex = topRow.Row == -200 ? 0 : topRow.Row;
+				startIndex = topRow.Row == RowPath.SECTION_HEADER_ROW_INDEX ? 0 : topRow.Row;
 			}
 
-			if (startIndex == -201)
+			if (startIndex == RowPath.SECTION_FOOTER_ROW_INDEX)
 			{
-				var path = new CellPath(0, sectionIndex, -201);
+				var path = new CellPath(0, sectionIndex, RowPath.SECTION_FOOTER_ROW_INDEX);
 				this.UpdateSectionVisual(
 					path,
 					model,
@@ -287,7 +287,7 @@ namespace Infragistics.Controls.Grid.Implementation
 					false,
 					controller);
 				reusablePath.Section = sectionIndex;
-				reusablePath.Row = -201;
+				reusablePath.Row = RowPath.SECTION_FOOTER_ROW_INDEX;
 				reusablePath.Column = 0;
 				return;
 			}
@@ -353,7 +353,7 @@ namespace Infragistics.Controls.Grid.Implementation
 			double maxWidthAdjusted = parameters.AdjustedMaxWidth;
 
 			reusablePath.Section = sectionIndex;
-			reusablePath.Row = -200;
+			reusablePath.Row = RowPath.SECTION_HEADER_ROW_INDEX;
 			reusablePath.Column = 0;
             
 			var path = new CellPath(reusablePath.Column, reusablePath.Section, reusablePath.Row);
@@ -415,7 +415,7 @@ namespace Infragistics.Controls.Grid.Implementation
 			double maxWidthAdjusted = parameters.AdjustedMaxWidth;
 
 			reusablePath.Section = sectionIndex;
-			reusablePath.Row = -201;
+			reusablePath.Row = RowPath.SECTION_FOOTER_ROW_INDEX;
 			reusablePath.Column = 0;
 
 			CellPath path = new CellPath(reusablePath.Column, reusablePath.Section, reusablePath.Row);
