@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 
 namespace Infragistics.Controls.Grid.ExportData
 {
@@ -46,7 +47,7 @@ namespace Infragistics.Controls.Grid.ExportData
         protected override void SerializeOverride(StringBuilder sb)
         {
             base.SerializeOverride(sb);
-            sb.Append("numericValue : " + this.NumericValue.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", ");
+            sb.Append("numericValue : " + this.NumericValue.ToString(CultureInfo.InvariantCulture) + ", ");
             sb.Append("maxDecimalPlaces : " + this.MaxDecimalPlaces + ", ");
             sb.Append("minDecimalPlaces : " + this.MinDecimalPlaces + ", ");
         }
