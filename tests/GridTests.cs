@@ -50,7 +50,8 @@ public class GridTests
 
         settings.RowSelectionMainPhase.DurationMilliseconds = 100;
         columnSettings.ColumnHidingPostPhase.DurationMilliseconds = 100;
-        Assert.Equal(new[] { "RowSelectionMainPhase", "ColumnHidingPostPhase" }, changed);
+        columnSettings.ColumnPropertyUpdatingMainPhase.DurationMilliseconds = 100;
+        Assert.Equal(new[] { "RowSelectionMainPhase", "ColumnHidingPostPhase", "ColumnPropertyUpdatingMainPhase" }, changed);
 
         var replaced = new GridAnimationPhaseSettings();
         settings.RowSelectionMainPhase = replaced;

@@ -92,6 +92,7 @@ namespace Infragistics.Controls.Grid.Implementation
             this._columnExchangingCleanupPhase.EasingFunctionType = GridEasingFunctionType.Linear;
 
             // The default phases get their forwarding handlers as assigned phases do.
+            this.PropertyUpdatedOverride(ColumnPropertyUpdatingMainPhasePropertyName, null, this._columnPropertyUpdatingMainPhase);
             this.PropertyUpdatedOverride(ColumnAddingMainPhasePropertyName, null, this._columnAddingMainPhase);
             this.PropertyUpdatedOverride(ColumnAddingPrePhasePropertyName, null, this._columnAddingPrePhase);
             this.PropertyUpdatedOverride(ColumnShowingMainPhasePropertyName, null, this._columnShowingMainPhase);
@@ -463,6 +464,16 @@ namespace Infragistics.Controls.Grid.Implementation
         {
             switch (propertyName)
             {
+                case ColumnPropertyUpdatingMainPhasePropertyName:
+                    if (oldValue != null)
+                    {
+                        ((INotifyPropertyChanged)oldValue).PropertyChanged -= this.ColumnPropertyUpdatingMainPhasePropertyChanged;
+                    }
+                    if (newValue != null)
+                    {
+                        ((INotifyPropertyChanged)newValue).PropertyChanged += this.ColumnPropertyUpdatingMainPhasePropertyChanged;
+                    }
+                    break;
                 case ColumnAddingMainPhasePropertyName:
                     // The cast requires the phase object to implement INotifyPropertyChanged. A
                     // value that did not would throw InvalidCastException here, after the field
@@ -578,6 +589,17 @@ namespace Infragistics.Controls.Grid.Implementation
 default:
                     break;
             }
+        }
+        /// <summary>
+        /// The change is reported under the property updating main phase name, with the current
+        /// instance passed as both old and new.
+        /// </summary>
+        private void ColumnPropertyUpdatingMainPhasePropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            this.OnPropertyChanged(
+                ColumnPropertyUpdatingMainPhasePropertyName,
+                this.ColumnPropertyUpdatingMainPhase,
+                this.ColumnPropertyUpdatingMainPhase);
         }
         /// <summary>
         /// The sender and the event arguments are ignored, so the name of the inner setting that
