@@ -111,11 +111,6 @@ namespace Infragistics.Controls.Grid.Implementation
 
 			if (proStateToExecute != null)
 			{
-				if (_manualStateRequested != null)
-				{
-					_manualStateRequested = null;
-				}
-
 				_enteringState = proStateToExecute;
 				_lastExecutedState = proStateToExecute;
 				_lastExecutedState.ActivePhase = 0;
