@@ -173,6 +173,9 @@ public class DataSourceTests
         var tree = new OperationFilterExpression(both, FilterExpressionOperatorType.Or, notX);
         Assert.Equal(true, tree.Evaluate(bob, provider, provider.ActualSchema));
         Assert.Equal(false, older.Evaluate(P("Al", 40), provider, null));
+        // Operands of different number types are promoted to the wider one.
+        var sum = new OperationFilterExpression(FilterExpression.Property("Age"), FilterExpressionOperatorType.Add, FilterExpression.Literal(0.5));
+        Assert.Equal(42.5, sum.Evaluate(bob, provider, null));
 
         var names = new List<string>();
         new PropertyCollector(names).Visit(tree);
@@ -214,6 +217,14 @@ public class DataSourceTests
         {
             CultureInfo.CurrentCulture = before;
         }
+
+        // A duration of whole days has no time part; a zero one still has its seconds.
+        var spans = new ODataDataSourceFilterExpressionVisitor();
+        spans.Visit(new OperationFilterExpression(
+            new OperationFilterExpression("Span", FilterExpressionOperatorType.Equal, TimeSpan.FromDays(2)),
+            FilterExpressionOperatorType.And,
+            new OperationFilterExpression("Wait", FilterExpressionOperatorType.Equal, TimeSpan.Zero)));
+        Assert.Equal("Span eq duration'P2D' and Wait eq duration'PT0S'", spans.ToString());
     }
 
     class PropertyCollector : FilterExpressionVisitor

@@ -671,10 +671,12 @@ namespace Infragistics.Controls.DataSource
             {
                 return 0d;
             }
-            // The casts are unboxing conversions, so both operands must already be boxed as the
-            // chosen type. A decimal 2 with an int 3 fails the cast instead of being converted.
+            // Both operands are converted to the chosen type, so a decimal 2 with an int 3 adds
+            // as decimals.
             if (((left is decimal) || (right is decimal)))
             {
+                left = Convert.ToDecimal(left);
+                right = Convert.ToDecimal(right);
                 switch (this.Operator)
                 {
                     case FilterExpressionOperatorType.Add:
@@ -691,6 +693,8 @@ namespace Infragistics.Controls.DataSource
             }
             if (((left is double) || (right is double)))
             {
+                left = Convert.ToDouble(left);
+                right = Convert.ToDouble(right);
                 switch (this.Operator)
                 {
                     case FilterExpressionOperatorType.Add:
@@ -708,6 +712,8 @@ namespace Infragistics.Controls.DataSource
             }
             if (((left is float) || (right is float)))
             {
+                left = Convert.ToSingle(left);
+                right = Convert.ToSingle(right);
                 switch (this.Operator)
                 {
                     case FilterExpressionOperatorType.Add:
@@ -724,6 +730,8 @@ namespace Infragistics.Controls.DataSource
             }
             if (((left is long) || (right is long)))
             {
+                left = Convert.ToInt64(left);
+                right = Convert.ToInt64(right);
                 switch (this.Operator)
                 {
                     case FilterExpressionOperatorType.Add:
@@ -742,6 +750,8 @@ namespace Infragistics.Controls.DataSource
             }
             if (((left is int) || (right is int)))
             {
+                left = Convert.ToInt32(left);
+                right = Convert.ToInt32(right);
                 switch (this.Operator)
                 {
                     case FilterExpressionOperatorType.Add:
@@ -759,6 +769,8 @@ namespace Infragistics.Controls.DataSource
             // C# promotes short operands to int, so this branch returns a boxed int, not a short.
             if (((left is System.Int16) || (right is short)))
             {
+                left = Convert.ToInt16(left);
+                right = Convert.ToInt16(right);
                 switch (this.Operator)
                 {
                     case FilterExpressionOperatorType.Add:
@@ -777,6 +789,8 @@ namespace Infragistics.Controls.DataSource
             // wrapping.
             if (((left is byte) || (right is byte)))
             {
+                left = Convert.ToByte(left);
+                right = Convert.ToByte(right);
                 switch (this.Operator)
                 {
                     case FilterExpressionOperatorType.Add:

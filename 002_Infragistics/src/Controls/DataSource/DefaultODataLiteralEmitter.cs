@@ -86,7 +86,11 @@ namespace Infragistics.Controls.DataSource
 				sb.Append("D");
 			}
 
-			sb.Append("T");
+			// A duration of whole days has no time part, and a zero one is written PT0S.
+			if (value.Days == 0 || value.Hours > 0 || value.Minutes > 0 || value.Seconds > 0 || value.Milliseconds > 0)
+			{
+				sb.Append("T");
+			}
 			if (value.Hours > 0)
 			{
 				sb.Append(value.Hours);
@@ -102,7 +106,7 @@ namespace Infragistics.Controls.DataSource
 				sb.Append("M");
 			}
 
-			if (value.Seconds > 0 || value.Milliseconds > 0 || value.Hours > 0 || value.Minutes > 0)
+			if (value.Seconds > 0 || value.Milliseconds > 0 || value.Hours > 0 || value.Minutes > 0 || value.Days == 0)
 			{
 				sb.Append(value.Seconds);
 				if (value.Milliseconds > 0)
