@@ -87,7 +87,8 @@ namespace Infragistics.Controls.DataSource
 			}
 
 			// A duration of whole days has no time part, and a zero one is written PT0S.
-			if (value.Days == 0 || value.Hours > 0 || value.Minutes > 0 || value.Seconds > 0 || value.Milliseconds > 0)
+			bool hasTimePart = value.Days == 0 || value.Hours > 0 || value.Minutes > 0 || value.Seconds > 0 || value.Milliseconds > 0;
+			if (hasTimePart)
 			{
 				sb.Append("T");
 			}
@@ -106,7 +107,7 @@ namespace Infragistics.Controls.DataSource
 				sb.Append("M");
 			}
 
-			if (value.Seconds > 0 || value.Milliseconds > 0 || value.Hours > 0 || value.Minutes > 0 || value.Days == 0)
+			if (hasTimePart)
 			{
 				sb.Append(value.Seconds);
 				if (value.Milliseconds > 0)
